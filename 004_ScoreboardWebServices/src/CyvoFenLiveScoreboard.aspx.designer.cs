@@ -1,0 +1,7 @@
+namespace Scoreboard.WebServices
+{
+    public partial class CyvoFenLiveScoreboard
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Scoreboard.WebServices
+{
+    public partial class CyvoFenLiveScoreboard_Maintenance
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

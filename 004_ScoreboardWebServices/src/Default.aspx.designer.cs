@@ -1,0 +1,7 @@
+namespace Scoreboard.WebServices
+{
+    public partial class Default
+    {
+        protected global::Scoreboard.WebServices.resources.Controls.Navigation Navigation1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Scoreboard.WebServices
+{
+    public partial class SilverlightAppHostPage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl InitParams;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+
+namespace Scoreboard.WebServices.Library
+{
+    [ServiceContract]
+    public interface IPolicyRetriever
+    {
+        [OperationContract]
+        [WebGet(UriTemplate = "/clientaccesspolicy.xml")]
+        Stream GetSilverlightPolicy();
+
+        [OperationContract]
+        [WebGet(UriTemplate = "/crossdomain.xml")]
+        Stream GetFlashPolicy();
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace Scoreboard.WebServices.Library.Publisher
+{
+    /// <summary>
+    /// Generic delegates.
+    /// </summary>
+    public delegate void GenericEventHandler();
+    /// <summary>
+    /// Plain delegate shapes taking up to four arguments.
+    /// </summary>
+    public delegate void GenericEventHandler<T>(T t);    
+    public delegate void GenericEventHandler<T, U>(T t, U u);
+    public delegate void GenericEventHandler<T, U, V>(T t, U u, V v);
+    public delegate void GenericEventHandler<T, U, V, W>(T t, U u, V v, W w);
+}
