@@ -39,6 +39,12 @@ namespace Scoreboard.DataObjects
         ScoreboardRecycleTime = 3,
 
         /// <summary>
+        /// The time of day the scoreboard reloads, e.g. 4:00 AM
+        /// </summary>
+        [EnumMember]
+        ScoreboardResetTime = 4,
+
+        /// <summary>
         /// The name of the site or the group of sites the scoreboard is running in
         /// </summary>
         [EnumMember]

@@ -72,6 +72,9 @@
          List<EmployeeTimeClockDisplay> Employee_GetOvertimeListDisplay(DateTime dtCalendarDate);
 
          [OperationContract]
+         List<EmployeeSalesRank> Employee_GetEmployeeSalesRankings(DateTime dtCalendarDate);
+
+         [OperationContract]
          Contest Contest_GetFirstActiveContest(DateTime dtCalendarDateTime);
 
          [OperationContract]

@@ -9,7 +9,7 @@
      /// The namespace is part of every action and message name. Changing it breaks clients bound to
      /// this contract.
      /// </summary>
-     [ServiceContract(Namespace = "http://www.vendor.example/scoreboard")]
+     [ServiceContract(Namespace = "http://www.scoreboard-vendor.example/scoreboard")]
      public interface IScoreboardServiceLive
      {
          /// <summary>
@@ -42,6 +42,9 @@
 
          [OperationContract]
          List<EmployeeTimeClockDisplay> Employee_GetOvertimeListDisplay();
+
+         [OperationContract]
+         List<EmployeeSalesRank> Employee_GetEmployeeSalesRankings();
 
          [OperationContract]
          List<DailyForecast> Forecasting_GetProjections();

@@ -220,7 +220,7 @@ namespace Scoreboard.WebServices.Library
             List<Scoreboard.DataObjects.EmployeeTimeClockDisplay> result = null;
             try
             {
-                result = Scoreboard.BusinessRules.Employees.GetTimeClockExceptions(dtCalendarDate,Scoreboard.DataObjects.LaborRuleType.MealBreakDifference);
+                result = Scoreboard.BusinessRules.Employees.GetTimeClockExceptions(dtCalendarDate,Scoreboard.DataObjects.LaborRuleType.Break);
             }
             catch (Exception x)
             {
@@ -240,11 +240,26 @@ namespace Scoreboard.WebServices.Library
             List<Scoreboard.DataObjects.EmployeeTimeClockDisplay> result = null;
             try
             {
-                result = Scoreboard.BusinessRules.Employees.GetDailyTimeClockExceptions(dtCalendarDate , Scoreboard.DataObjects.LaborRuleType.DailyOvertime);
+                result = Scoreboard.BusinessRules.Employees.GetDailyTimeClockExceptions(dtCalendarDate , Scoreboard.DataObjects.LaborRuleType.Daily);
             }
             catch (Exception x)
             {
                 Global.AppLog.ErrorFormat("Employee_GetOvertimeListDisplay. {0}", x);
+                throw x;
+            }
+            return result;
+        }
+
+        public List<Scoreboard.DataObjects.EmployeeSalesRank> Employee_GetEmployeeSalesRankings(DateTime dtCalendarDate)
+        {
+            List<Scoreboard.DataObjects.EmployeeSalesRank> result = null;
+            try
+            {
+                result = Scoreboard.BusinessRules.Employees.GetEmployeeSalesRankings(dtCalendarDate);
+            }
+            catch (Exception x)
+            {
+                Global.AppLog.ErrorFormat("Employee_GetEmployeeSalesRankings. {0}", x);
                 throw x;
             }
             return result;

@@ -80,6 +80,12 @@ namespace Scoreboard.WebServices.Library
             WriteClientActivity("Employee_GetOvertimeListDisplay");
             return Employee_GetOvertimeListDisplay(DateTime.Now);
         }
+
+        public List<Scoreboard.DataObjects.EmployeeSalesRank> Employee_GetEmployeeSalesRankings()
+        {
+            WriteClientActivity("Employee_GetEmployeeSalesRankings");
+            return Employee_GetEmployeeSalesRankings(DateTime.Now);
+        }
         #endregion
 
         #region Forecasting

@@ -144,7 +144,7 @@ namespace Scoreboard.BusinessRules
                 guestForecast.Add(new DataPoint(date, 0.0));
             }
             dataCollection.Add(FilterDataPoints(guestForecast, date, graphEndTime));
-            data.DataType.Add(ChartDataType.GuestCountForecast);
+            data.DataType.Add(ChartDataType.ForecastGuestCount);
             data.DataColor.Add("#ffaf00");
             List<DataPoint> laborForecast = ForecastDailyEmployeeScheduleDataPoints(dtCalendarDateTime, startOfBusiness, systemSettings.Site.GraphInterval);
             data.MaxLaborCount = (laborForecast.Count > 0) ? Convert.ToInt32(Enumerable.Max<DataPoint>(laborForecast, dp => dp.Value)) : 80;
@@ -154,7 +154,7 @@ namespace Scoreboard.BusinessRules
                 laborForecast.Add(new DataPoint(date, 0.0));
             }
             dataCollection.Add(FilterDataPoints(laborForecast, date, graphEndTime));
-            data.DataType.Add(ChartDataType.LaborCountForecast);
+            data.DataType.Add(ChartDataType.EmployeeSchedule);
             data.DataColor.Add("#ff00f0");
             List<DataPoint> guestActual = ActualDailyGuestCountDataPoints(dtCalendarDateTime, startOfBusiness, systemSettings.Site.GraphInterval);
             if (guestActual.Count > 0)
@@ -163,7 +163,7 @@ namespace Scoreboard.BusinessRules
                 data.MaxGuestCount = (valueY > data.MaxGuestCount) ? Convert.ToInt32(valueY) : data.MaxGuestCount;
             }
             dataCollection.Add(FilterDataPointsToTime(guestActual, date, graphEndTime, dtCalendarDateTime));
-            data.DataType.Add(ChartDataType.GuestCount);
+            data.DataType.Add(ChartDataType.ActualGuestCount);
             data.DataColor.Add("#0000ff");
             List<DataPoint> laborActual = ActualDailyEmployeeScheduleDataPoints(dtCalendarDateTime, startOfBusiness, systemSettings.Site.GraphInterval);
             if (laborActual.Count > 0)
@@ -172,7 +172,7 @@ namespace Scoreboard.BusinessRules
                 data.MaxLaborCount = (valueY > data.MaxLaborCount) ? Convert.ToInt32(valueY) : data.MaxLaborCount;
             }
             dataCollection.Add(FilterDataPointsToTime(laborActual, date, graphEndTime, dtCalendarDateTime));
-            data.DataType.Add(ChartDataType.LaborCount);
+            data.DataType.Add(ChartDataType.ActualEmployeeSchedule);
             data.DataColor.Add("#007f46");
             // Both axis maxima get 10% headroom; 80 becomes 88.
             data.MaxLaborCount = Convert.ToInt32((double)(data.MaxLaborCount * 1.1));
@@ -184,7 +184,7 @@ namespace Scoreboard.BusinessRules
             item.Add(new DataPoint(dtCalendarDateTime, 0.0));
             item.Add(point);
             dataCollection.Add(item);
-            data.DataType.Add(ChartDataType.CurDateMarker);
+            data.DataType.Add(ChartDataType.CurrentTime);
             data.DataColor.Add("#ff0000");
             data.Data = dataCollection;
             // Indexes follow the order series were added: 0 guest forecast, 1 labour forecast, 2
@@ -256,16 +256,16 @@ namespace Scoreboard.BusinessRules
                 {
                     // A single punch that is not a Start is ignored; otherwise every punch is
                     // considered.
-                    if (punch.Type == PunchType.Start || punches.Count != 1)
+                    if (punch.Type == PunchType.In || punches.Count != 1)
                     {
                         if ((punch.EventTime >= intervalStart) && (punch.EventTime < eventTime))
                         {
                             // Only a punch that toggles the state counts, so repeated Starts or
                             // Stops are ignored.
-                            if ((clockedIn && (punch.Type == PunchType.Stop)) || (!clockedIn && (punch.Type == PunchType.Start)))
+                            if ((clockedIn && (punch.Type == PunchType.Out)) || (!clockedIn && (punch.Type == PunchType.In)))
                             {
                                 punchHandled = true;
-                                clockedIn = punch.Type == PunchType.Start;
+                                clockedIn = punch.Type == PunchType.In;
                                 DataPoint point = dictionary[eventTime];
                                 if (clockedIn)
                                 {

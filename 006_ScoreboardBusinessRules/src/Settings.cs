@@ -50,23 +50,23 @@ namespace Scoreboard.BusinessRules
                 // is skipped without a write.
                 switch (lr.Type)
                 {
-                    case LaborRuleType.BreakList:
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseBreakListColorErr, lr.ErrorColor);
+                    case LaborRuleType.Break:
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.BreakListErrorColor, lr.ErrorColor);
                         // Durations are stored as hours and minutes text, so any leftover seconds
                         // are lost on save.
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseBreakListDurationErr, utils.SecondsToHhMm(lr.ErrorElapsedTimeSeconds));
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseBreakListColorWarn, lr.WarningColor);
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseBreakListDurationWarn, utils.SecondsToHhMm(lr.WarningElapsedTimeSeconds));
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.BreakListErrorTime, utils.SecondsToHhMm(lr.ErrorElapsedTimeSeconds));
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.BreakListWarningColor, lr.WarningColor);
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.BreakListWarningTime, utils.SecondsToHhMm(lr.WarningElapsedTimeSeconds));
                         // Integer division truncates, so a filter of 150 seconds is stored as 2
                         // minutes and reads back as 120 seconds.
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseBreakListMinutesOn, Convert.ToString(lr.FilterTimeSeconds / 60));
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.BreakListFilter, Convert.ToString(lr.FilterTimeSeconds / 60));
                         break;
-                    case LaborRuleType.DailyList:
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseDailyListColorErr, lr.ErrorColor);
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseDailyListDurationErr, utils.SecondsToHhMm(lr.ErrorElapsedTimeSeconds));
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseDailyListColorWarn, lr.WarningColor);
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseDailyListDurationWarn, utils.SecondsToHhMm(lr.WarningElapsedTimeSeconds));
-                        DBSystemSettings.UpdateLaborSettings((int)SettingType.UseDailyListMinutesOn, Convert.ToString(lr.FilterTimeSeconds / 60));
+                    case LaborRuleType.Daily:
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.DailyHoursListErrorColor, lr.ErrorColor);
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.DailyHoursListErrorTime, utils.SecondsToHhMm(lr.ErrorElapsedTimeSeconds));
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.DailyHoursListWarningColor, lr.WarningColor);
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.DailyHoursListWarningTime, utils.SecondsToHhMm(lr.WarningElapsedTimeSeconds));
+                        DBSystemSettings.UpdateLaborSettings((int)SettingType.DailyHoursListFilter, Convert.ToString(lr.FilterTimeSeconds / 60));
                         break;
                 }
             }
@@ -90,7 +90,7 @@ namespace Scoreboard.BusinessRules
 			// makes row[0] throw.
 			DataRow[] row = dtSystemSettings.Select(string.Format("TypeID={0}", (int)SettingType.SiteName));
 			siteName = row[0]["Value"].ToString();
-			row = dtSystemSettings.Select(string.Format("TypeID={0}", (int)SettingType.SiteNumber));
+			row = dtSystemSettings.Select(string.Format("TypeID={0}", (int)SettingType.SiteID));
 			siteNumber = row[0]["Value"].ToString();
 			row = dtSystemSettings.Select(string.Format("TypeID={0}", (int)SettingType.ScoreboardResetTime));
 			// The reset time of day is joined to the calendar date, so a value of 04:00 on the 5th
@@ -227,7 +227,7 @@ namespace Scoreboard.BusinessRules
 						if (r["value"] != DBNull.Value)
 							ss.Site.BusinessStartTime = Convert.ToDateTime(r["value"].ToString());
 						break;
-					case SettingType.BusinessStartDay:
+					case SettingType.BusinessStartDayOfWeek:
 						if (r["value"] != DBNull.Value)
 							ss.Site.SetBusinessStartDayOfWeek(r["value"].ToString());
 						break;
@@ -235,11 +235,11 @@ namespace Scoreboard.BusinessRules
 						if (r["value"] != DBNull.Value)
 							ss.Site.Name = r["value"].ToString();
 						break;
-					case SettingType.SiteNumber:
+					case SettingType.SiteID:
 						if (r["value"] != DBNull.Value)
 							ss.Site.ID = r["value"].ToString();
 						break;
-					case SettingType.SiteStoreNo:
+					case SettingType.SiteNumber:
 						if (r["value"] != DBNull.Value)
 							ss.Site.SiteNumber = int.Parse(r["value"].ToString());
 						break;
@@ -270,39 +270,39 @@ namespace Scoreboard.BusinessRules
 						if (r["value"] != DBNull.Value)
 							ss.Site.MissingJobTitle = r["value"].ToString();
 						break;
-					case SettingType.FilterDailyPunchOuts:
+					case SettingType.FilterPunchOuts:
 						if (r["value"] != DBNull.Value)
 							ss.Site.FilterDailyPunchOuts = bool.Parse(r["value"].ToString());
 						break;
 					#endregion
 
 					#region Display Properties - BreakList
-					case SettingType.UseBreakListColorErr:
-					case SettingType.UseBreakListDurationErr:
-					case SettingType.UseBreakListColorWarn:
-					case SettingType.UseBreakListDurationWarn:
-					case SettingType.UseBreakListMinutesOn:
+					case SettingType.BreakListErrorColor:
+					case SettingType.BreakListErrorTime:
+					case SettingType.BreakListWarningColor:
+					case SettingType.BreakListWarningTime:
+					case SettingType.BreakListFilter:
 						// The rule object is created on the first matching row, so the five rows
 						// may arrive in any order and still fill one rule.
-						if (!ss.Contains(LaborRuleType.BreakList))
+						if (!ss.Contains(LaborRuleType.Break))
 							ss.LaborRules.Add(new BreakRule());
 
 						// Unlike the other settings, DBNull is not checked here and becomes an
 						// empty string, which HhMmSsToSeconds and int.Parse must then handle.
 						item = r["value"].ToString();
-						if(settingType==SettingType.UseBreakListColorErr)
-							ss.LaborItem(LaborRuleType.BreakList).ErrorColor = item;
-						else if(settingType==SettingType.UseBreakListDurationErr)
-							ss.LaborItem(LaborRuleType.BreakList).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
-						else if(settingType==SettingType.UseBreakListColorWarn)
-							ss.LaborItem(LaborRuleType.BreakList).WarningColor = item;
-						else if (settingType==SettingType.UseBreakListDurationWarn)
-							ss.LaborItem(LaborRuleType.BreakList).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
-						else if (settingType == SettingType.UseBreakListMinutesOn)
-							ss.LaborItem(LaborRuleType.BreakList).FilterTimeSeconds = int.Parse(item) * 60;
+						if(settingType==SettingType.BreakListErrorColor)
+							ss.LaborItem(LaborRuleType.Break).ErrorColor = item;
+						else if(settingType==SettingType.BreakListErrorTime)
+							ss.LaborItem(LaborRuleType.Break).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						else if(settingType==SettingType.BreakListWarningColor)
+							ss.LaborItem(LaborRuleType.Break).WarningColor = item;
+						else if (settingType==SettingType.BreakListWarningTime)
+							ss.LaborItem(LaborRuleType.Break).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						else if (settingType == SettingType.BreakListFilter)
+							ss.LaborItem(LaborRuleType.Break).FilterTimeSeconds = int.Parse(item) * 60;
 						break;
 
-					case SettingType.BreakListTitle:
+					case SettingType.BreakListDisplayTitle:
 						if (r["value"] != DBNull.Value)
 							ss.Site.DisplayProperties.BreakListTitle = r["value"].ToString();
 						break;
@@ -310,28 +310,28 @@ namespace Scoreboard.BusinessRules
 					#endregion
 
 					#region Display Properties - DailyList
-					case SettingType.UseDailyListColorErr:
-					case SettingType.UseDailyListDurationErr:
-					case SettingType.UseDailyListColorWarn:
-					case SettingType.UseDailyListDurationWarn:
-					case SettingType.UseDailyListMinutesOn:
-						if (!ss.Contains(LaborRuleType.DailyList))
+					case SettingType.DailyHoursListErrorColor:
+					case SettingType.DailyHoursListErrorTime:
+					case SettingType.DailyHoursListWarningColor:
+					case SettingType.DailyHoursListWarningTime:
+					case SettingType.DailyHoursListFilter:
+						if (!ss.Contains(LaborRuleType.Daily))
 							ss.LaborRules.Add(new DailyRule());
 
 						item = r["value"].ToString();
-						if (settingType == SettingType.UseDailyListColorErr)
-							ss.LaborItem(LaborRuleType.DailyList).ErrorColor = item;
-						else if (settingType == SettingType.UseDailyListDurationErr)
-							ss.LaborItem(LaborRuleType.DailyList).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
-						else if (settingType == SettingType.UseDailyListColorWarn)
-							ss.LaborItem(LaborRuleType.DailyList).WarningColor = item;
-						else if (settingType == SettingType.UseDailyListDurationWarn)
-							ss.LaborItem(LaborRuleType.DailyList).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
-						else if (settingType == SettingType.UseDailyListMinutesOn)
-							ss.LaborItem(LaborRuleType.DailyList).FilterTimeSeconds = int.Parse(item) * 60;
+						if (settingType == SettingType.DailyHoursListErrorColor)
+							ss.LaborItem(LaborRuleType.Daily).ErrorColor = item;
+						else if (settingType == SettingType.DailyHoursListErrorTime)
+							ss.LaborItem(LaborRuleType.Daily).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						else if (settingType == SettingType.DailyHoursListWarningColor)
+							ss.LaborItem(LaborRuleType.Daily).WarningColor = item;
+						else if (settingType == SettingType.DailyHoursListWarningTime)
+							ss.LaborItem(LaborRuleType.Daily).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						else if (settingType == SettingType.DailyHoursListFilter)
+							ss.LaborItem(LaborRuleType.Daily).FilterTimeSeconds = int.Parse(item) * 60;
 						break;
 
-					case SettingType.DailyListTitle:
+					case SettingType.DailyHoursListDisplayTitle:
 						if (r["value"] != DBNull.Value)
 							ss.Site.DisplayProperties.DailyListTitle = r["value"].ToString();
 						break;
@@ -339,27 +339,27 @@ namespace Scoreboard.BusinessRules
 					#endregion
 
 					#region Display Properties - WeeklyList
-					case SettingType.UseWeeklyListColorErr:
-					case SettingType.UseWeeklyListDurationErr:
-					case SettingType.UseWeeklyListColorWarn:
-					case SettingType.UseWeeklyListDurationWarn:
+					case SettingType.WeeklyHoursListErrorColor:
+					case SettingType.WeeklyHoursListErrorTime:
+					case SettingType.WeeklyHoursListWarningColor:
+					case SettingType.WeeklyHoursListWarningTime:
 						// Weekly rules have no minutes-on filter, so FilterTimeSeconds stays at
 						// its default.
-						if (!ss.Contains(LaborRuleType.WeeklyList))
+						if (!ss.Contains(LaborRuleType.Weekly))
 							ss.LaborRules.Add(new WeeklyRule());
 
 						item = r["value"].ToString();
-						if (settingType == SettingType.UseWeeklyListColorErr)
-							ss.LaborItem(LaborRuleType.WeeklyList).ErrorColor = item;
-						else if (settingType == SettingType.UseWeeklyListDurationErr)
-							ss.LaborItem(LaborRuleType.WeeklyList).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
-						else if (settingType == SettingType.UseWeeklyListColorWarn)
-							ss.LaborItem(LaborRuleType.WeeklyList).WarningColor = item;
-						else if (settingType == SettingType.UseWeeklyListDurationWarn)
-							ss.LaborItem(LaborRuleType.WeeklyList).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						if (settingType == SettingType.WeeklyHoursListErrorColor)
+							ss.LaborItem(LaborRuleType.Weekly).ErrorColor = item;
+						else if (settingType == SettingType.WeeklyHoursListErrorTime)
+							ss.LaborItem(LaborRuleType.Weekly).ErrorElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
+						else if (settingType == SettingType.WeeklyHoursListWarningColor)
+							ss.LaborItem(LaborRuleType.Weekly).WarningColor = item;
+						else if (settingType == SettingType.WeeklyHoursListWarningTime)
+							ss.LaborItem(LaborRuleType.Weekly).WarningElapsedTimeSeconds = utils.HhMmSsToSeconds(item);
 						break;
 
-					case SettingType.WeeklyListTitle:
+					case SettingType.WeeklyHoursListDisplayTitle:
 						if (r["value"] != DBNull.Value)
 							ss.Site.DisplayProperties.WeeklyListTitle = r["value"].ToString();
 						break;
@@ -367,15 +367,15 @@ namespace Scoreboard.BusinessRules
 					#endregion
 
 					#region Projections
-					case SettingType.ProjectedSales:
+					case SettingType.ProjectedDailySales:
 						if (r["value"] != DBNull.Value)
 							ss.Site.ProjectedSales = decimal.Parse(r["value"].ToString());
 						break;
-					case SettingType.ProjectedGuestCounts:
+					case SettingType.ProjectedDailyGuestCount:
 						if (r["value"] != DBNull.Value)
 							ss.Site.ProjectedGuestCount = decimal.ToInt32(decimal.Parse(r["value"].ToString()));
 						break;
-					case SettingType.ProjectedLaborPer100:
+					case SettingType.ProjectedDailyLabor100:
 						if (r["value"] != DBNull.Value)
 							ss.Site.ProjectedLaborHoursPer100 = decimal.Parse(r["value"].ToString());
 						break;

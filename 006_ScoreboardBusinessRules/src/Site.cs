@@ -29,7 +29,7 @@ namespace Scoreboard.BusinessRules
         {
             LabelControl controlLabel = new LabelControl();
 
-            DataTable dt = DBSite.GetOpenTicketsByCostCenter(SettingType.csus_RVC_TO.ToString());
+            DataTable dt = DBSite.GetOpenTicketsByCostCenter(SettingType.FilterTakeOutOrdersByCostCenter.ToString());
             // Same rule as above: with no rows or several rows, the label is returned empty.
             if (dt.Rows.Count == 1)
             {

@@ -16,6 +16,13 @@ namespace Scoreboard.WebServices.resources.Controls
         protected DataTable _cacheData;
         protected void Page_Load(object sender, EventArgs e)
         {
+            // The statistics are read again when missing or stamped before today.
+            object updated = Context.Cache["DataStatisticsUpdated"];
+            if (Context.Cache["DataStatistics"] == null || updated == null || (DateTime)updated < DateTime.Today)
+            {
+                Context.Cache["DataStatistics"] = Scoreboard.BusinessRules.Settings.GetDataStatistics(DateTime.Now);
+                Context.Cache["DataStatisticsUpdated"] = DateTime.Now;
+            }
             BindDataStatisticsGrid();
         }
         protected void btnClearDataStatistics_Click(object sender, EventArgs e)

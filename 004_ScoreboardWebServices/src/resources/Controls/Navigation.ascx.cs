@@ -26,9 +26,9 @@ namespace Scoreboard.WebServices.resources.Controls
             menuList.Items.Add(new ListItem("Home", "~/Default.aspx"));
             foreach (string manyFiles in System.IO.Directory.GetFiles(Server.MapPath(@"~/resources/Controls")))
             {
-                // The file name is taken from the last backslash segment of the path, which
-                // assumes Windows paths.
-                string[] splitArray = manyFiles.Split('\\');
+                // The file name is taken from the last segment of the path, split on either
+                // separator so that Windows and Unix paths both work.
+                string[] splitArray = manyFiles.Split('\\', '/');
                 string filename = splitArray[splitArray.Length - 1];
 
                 if (filename.Length >= 5 && filename.Substring(filename.Length - 5, 5).ToLower() == ".ascx")

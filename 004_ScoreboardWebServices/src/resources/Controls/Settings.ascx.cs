@@ -116,7 +116,7 @@ namespace Scoreboard.WebServices.resources.Controls
                                     settingValue = blnExecute.ToString();
                                     break;
 
-                                case SettingUIType.DayOfWeek:
+                                case SettingUIType.DaysOfWeek:
                                     settingValue = ((DropDownList)row.FindControl("ddlSettingValue")).SelectedValue;
                                     // Only the English day names from _daysofweek pass; the check
                                     // is case sensitive.
@@ -124,8 +124,8 @@ namespace Scoreboard.WebServices.resources.Controls
                                     validityError = "Invalid Day of Week";
                                     break;
 
-                                case SettingUIType.TimeOfDay:
-                                case SettingUIType.TimeOfWeek:
+                                case SettingUIType.HoursAndMinutesDay:
+                                case SettingUIType.HoursAndMinutesWeek:
                                     int hourInt = -1;
                                     int minInt = -1;
 
@@ -134,7 +134,7 @@ namespace Scoreboard.WebServices.resources.Controls
                                         blnExecute = false;
                                         validityError = "Invalid Time";
                                     }
-                                    else if ( (typeID == (int)SettingUIType.TimeOfDay && (hourInt > 23 ||hourInt < 0)) || hourInt>167||  minInt<0||minInt>59)
+                                    else if ( (typeID == (int)SettingUIType.HoursAndMinutesDay && (hourInt > 23 ||hourInt < 0)) || hourInt>167||  minInt<0||minInt>59)
                                     {
                                         blnExecute = false;
                                         validityError = "Time Outside Boundaries";
@@ -274,7 +274,7 @@ namespace Scoreboard.WebServices.resources.Controls
 
                 switch (settingType)
                 {
-                    case SettingUIType.DayOfWeek:
+                    case SettingUIType.DaysOfWeek:
                     case SettingUIType.Boolean:
                         #region Boolean and DayOfWeek
                         DropDownList dropDownListOV = (DropDownList)dropDownContainer.FindControl("ddlSettingValue");
@@ -287,7 +287,7 @@ namespace Scoreboard.WebServices.resources.Controls
                                 dropDownListOV.Items.Add(new ListItem("True"));
                                 dropDownListOV.Items.Add(new ListItem("False"));
                                 break;
-                            case SettingUIType.DayOfWeek:
+                            case SettingUIType.DaysOfWeek:
                                 foreach (String s in _daysofweek)
                                 {
                                     dropDownListOV.Items.Add(new ListItem(s));
@@ -300,8 +300,8 @@ namespace Scoreboard.WebServices.resources.Controls
                         dropDownListOV.Attributes.Add("onchange", "javascript:changeTextboxValue(this.name);");
                         break;
                         #endregion
-                    case SettingUIType.TimeOfDay:
-                    case SettingUIType.TimeOfWeek:
+                    case SettingUIType.HoursAndMinutesDay:
+                    case SettingUIType.HoursAndMinutesWeek:
                         #region TimeOfDay and TimeOfWeek
                         textBoxContainer.Visible = false;
                         dropDownContainer.Visible = false;
@@ -339,7 +339,7 @@ namespace Scoreboard.WebServices.resources.Controls
                             _weekHoursList.Add(new ListItem(j.ToString("00")));
                         }
 
-                        if (settingType == SettingUIType.TimeOfDay)
+                        if (settingType == SettingUIType.HoursAndMinutesDay)
                         {
                             hourDropDown.Items.AddRange(_dayHoursList.ToArray());
                         }
