@@ -7,7 +7,7 @@
 INSERT INTO settings (typeid, name, value, settingtypeid) VALUES
     (1,   'BusinessStartTime',               '05:00',             6),
     (2,   'BusinessStartDayOfWeek',          'Monday',            5),
-    (4,   'ScoreboardResetTime',             '05:00',             6),
+    (4,   'ScoreboardResetTime',             '04:00',             6),
     (10,  'SiteName',                        'Restaurant',        1),
     (11,  'SiteID',                          '1',                 1),
     (12,  'SiteNumber',                      '1',                 2),

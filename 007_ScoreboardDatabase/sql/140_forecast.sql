@@ -37,11 +37,11 @@ CREATE OR REPLACE FUNCTION spUpdateDailyProjections(BusinessDate timestamp, Proj
 RETURNS int
 LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO daily_projections AS dp (businessdate, daypartnumber, projecteddailysales,
-                                         projecteddailyguestcount, projecteddailylaborhours)
+    INSERT INTO daily_projections (businessdate, daypartnumber, projecteddailysales,
+                                   projecteddailyguestcount, projecteddailylaborhours)
     VALUES (spUpdateDailyProjections.BusinessDate::date, 0, spUpdateDailyProjections.ProjectedSales,
             round(spUpdateDailyProjections.ProjectedGuests)::int, spUpdateDailyProjections.ProjectedDailyLaborHours)
-    ON CONFLICT (businessdate, daypartnumber) DO UPDATE
+    ON CONFLICT ON CONSTRAINT daily_projections_pkey DO UPDATE
        SET projecteddailysales = EXCLUDED.projecteddailysales,
            projecteddailyguestcount = EXCLUDED.projecteddailyguestcount,
            projecteddailylaborhours = EXCLUDED.projecteddailylaborhours;

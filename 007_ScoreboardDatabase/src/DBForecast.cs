@@ -155,8 +155,8 @@ namespace Scoreboard.Database
 					//Accumulate guest checks for every forecast day
 					if (!dictDailyGuestCheckCount.ContainsKey(forecast.BusinessDate))
 					{
-						// Only the first row's guest count for each date is kept here, not a sum.
-						dictDailyGuestCheckCount.Add(forecast.BusinessDate, Convert.ToDecimal(row["ProjectedDailyGuestCount"]));
+						// Only the first row's labor hours for each date are kept here, not a sum.
+						dictDailyGuestCheckCount.Add(forecast.BusinessDate, Convert.ToDecimal(row["ProjectedDailyLaborHours"]));
 					}
 
 					forecasts.Add(forecast);
@@ -169,7 +169,7 @@ namespace Scoreboard.Database
 					if (dictDailyGuestTotal.ContainsKey(forecast.BusinessDate) && dictDailyGuestCheckCount.ContainsKey(forecast.BusinessDate))
 					{
 						// Both dictionaries hold the same dates, so every forecast gets a value.
-						// With a first daypart of 40 guests and a day total of 160, the result is
+						// With 40 labor hours and a day total of 160 guests, the result is
 						// 40/160 = 0.25, rounded to 0.2 or 0.3 by banker's rounding, here 0.2.
 						forecast.TotalLabor100 = CalculateLaborPer100(dictDailyGuestCheckCount[forecast.BusinessDate], dictDailyGuestTotal[forecast.BusinessDate]);
 					}

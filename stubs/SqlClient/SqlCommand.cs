@@ -36,7 +36,8 @@ namespace System.Data.SqlClient
             {
                 if (p.Direction != ParameterDirection.Input)
                     continue;
-                args.Add(p.PgName + " => @" + p.PgName);
+                // Quoted (lower case, as PostgreSQL folds names), so a keyword such as timestamp can be a name.
+                args.Add("\"" + p.PgName.ToLowerInvariant() + "\" => @" + p.PgName);
                 NpgsqlParameter np = new NpgsqlParameter(p.PgName, p.Value ?? DBNull.Value);
                 // Strings and nulls go untyped, so PostgreSQL casts them (a date string to timestamp).
                 if (p.Value == null || p.Value is DBNull || p.Value is string)

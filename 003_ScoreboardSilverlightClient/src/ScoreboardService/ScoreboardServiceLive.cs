@@ -91,6 +91,13 @@ namespace Scoreboard.Silverlight.Client.ScoreboardService {
         
         System.Collections.ObjectModel.ObservableCollection<EmployeeTimeClockDisplay> EndEmployee_GetOvertimeListDisplay(System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.scoreboard-vendor.example/scoreboard/IScoreboardServiceLive/Employee_GetEmployeeSal" +
+            "esRankings", ReplyAction="http://www.scoreboard-vendor.example/scoreboard/IScoreboardServiceLive/Employee_GetEmployeeSal" +
+            "esRankingsResponse")]
+        System.IAsyncResult BeginEmployee_GetEmployeeSalesRankings(System.AsyncCallback callback, object asyncState);
+        
+        System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank> EndEmployee_GetEmployeeSalesRankings(System.IAsyncResult result);
+
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.scoreboard-vendor.example/scoreboard/IScoreboardServiceLive/Forecasting_GetProjec" +
             "tions", ReplyAction="http://www.scoreboard-vendor.example/scoreboard/IScoreboardServiceLive/Forecasting_GetProjec" +
             "tionsResponse")]

@@ -58,6 +58,12 @@ namespace Scoreboard.Silverlight.Client.ScoreboardService {
         
         private System.Threading.SendOrPostCallback onEmployee_GetOvertimeListDisplayCompletedDelegate;
         
+        private System.ServiceModel.ClientBase<IScoreboardServiceLive>.BeginOperationDelegate onBeginEmployee_GetEmployeeSalesRankingsDelegate;
+        
+        private System.ServiceModel.ClientBase<IScoreboardServiceLive>.EndOperationDelegate onEndEmployee_GetEmployeeSalesRankingsDelegate;
+        
+        private System.Threading.SendOrPostCallback onEmployee_GetEmployeeSalesRankingsCompletedDelegate;
+        
         private System.ServiceModel.ClientBase<IScoreboardServiceLive>.BeginOperationDelegate onBeginForecasting_GetProjectionsDelegate;
         
         private System.ServiceModel.ClientBase<IScoreboardServiceLive>.EndOperationDelegate onEndForecasting_GetProjectionsDelegate;
@@ -250,6 +256,9 @@ namespace Scoreboard.Silverlight.Client.ScoreboardService {
         
         /// <remarks/>
         public event System.EventHandler<Employee_GetOvertimeListDisplayCompletedEventArgs> Employee_GetOvertimeListDisplayCompleted;
+        
+        /// <remarks/>
+        public event System.EventHandler<Employee_GetEmployeeSalesRankingsCompletedEventArgs> Employee_GetEmployeeSalesRankingsCompleted;
         
         /// <remarks/>
         public event System.EventHandler<Forecasting_GetProjectionsCompletedEventArgs> Forecasting_GetProjectionsCompleted;
@@ -741,6 +750,54 @@ namespace Scoreboard.Silverlight.Client.ScoreboardService {
                 this.onEmployee_GetOvertimeListDisplayCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnEmployee_GetOvertimeListDisplayCompleted);
             }
             base.InvokeAsync(this.onBeginEmployee_GetOvertimeListDisplayDelegate, null, this.onEndEmployee_GetOvertimeListDisplayDelegate, this.onEmployee_GetOvertimeListDisplayCompletedDelegate, userState);
+        }
+        
+        /// <remarks/>
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult IScoreboardServiceLive.BeginEmployee_GetEmployeeSalesRankings(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginEmployee_GetEmployeeSalesRankings(callback, asyncState);
+        }
+        
+        /// <remarks/>
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank> IScoreboardServiceLive.EndEmployee_GetEmployeeSalesRankings(System.IAsyncResult result) {
+            return base.Channel.EndEmployee_GetEmployeeSalesRankings(result);
+        }
+        
+        private System.IAsyncResult OnBeginEmployee_GetEmployeeSalesRankings(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return ((IScoreboardServiceLive)(this)).BeginEmployee_GetEmployeeSalesRankings(callback, asyncState);
+        }
+        
+        private object[] OnEndEmployee_GetEmployeeSalesRankings(System.IAsyncResult result) {
+            System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank> retVal = ((IScoreboardServiceLive)(this)).EndEmployee_GetEmployeeSalesRankings(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnEmployee_GetEmployeeSalesRankingsCompleted(object state) {
+            if ((this.Employee_GetEmployeeSalesRankingsCompleted != null)) {
+                System.ServiceModel.ClientBase<IScoreboardServiceLive>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IScoreboardServiceLive>.InvokeAsyncCompletedEventArgs)(state));
+                this.Employee_GetEmployeeSalesRankingsCompleted(this, new Employee_GetEmployeeSalesRankingsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        public void Employee_GetEmployeeSalesRankingsAsync() {
+            this.Employee_GetEmployeeSalesRankingsAsync(null);
+        }
+        
+        /// <remarks/>
+        public void Employee_GetEmployeeSalesRankingsAsync(object userState) {
+            if ((this.onBeginEmployee_GetEmployeeSalesRankingsDelegate == null)) {
+                this.onBeginEmployee_GetEmployeeSalesRankingsDelegate = new System.ServiceModel.ClientBase<IScoreboardServiceLive>.BeginOperationDelegate(this.OnBeginEmployee_GetEmployeeSalesRankings);
+            }
+            if ((this.onEndEmployee_GetEmployeeSalesRankingsDelegate == null)) {
+                this.onEndEmployee_GetEmployeeSalesRankingsDelegate = new System.ServiceModel.ClientBase<IScoreboardServiceLive>.EndOperationDelegate(this.OnEndEmployee_GetEmployeeSalesRankings);
+            }
+            if ((this.onEmployee_GetEmployeeSalesRankingsCompletedDelegate == null)) {
+                this.onEmployee_GetEmployeeSalesRankingsCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnEmployee_GetEmployeeSalesRankingsCompleted);
+            }
+            base.InvokeAsync(this.onBeginEmployee_GetEmployeeSalesRankingsDelegate, null, this.onEndEmployee_GetEmployeeSalesRankingsDelegate, this.onEmployee_GetEmployeeSalesRankingsCompletedDelegate, userState);
         }
         
         /// <remarks/>
@@ -1793,6 +1850,18 @@ namespace Scoreboard.Silverlight.Client.ScoreboardService {
             public System.Collections.ObjectModel.ObservableCollection<EmployeeTimeClockDisplay> EndEmployee_GetOvertimeListDisplay(System.IAsyncResult result) {
                 object[] _args = new object[0];
                 System.Collections.ObjectModel.ObservableCollection<EmployeeTimeClockDisplay> _result = ((System.Collections.ObjectModel.ObservableCollection<EmployeeTimeClockDisplay>)(base.EndInvoke("Employee_GetOvertimeListDisplay", _args, result)));
+                return _result;
+            }
+            
+            public System.IAsyncResult BeginEmployee_GetEmployeeSalesRankings(System.AsyncCallback callback, object asyncState) {
+                object[] _args = new object[0];
+                System.IAsyncResult _result = base.BeginInvoke("Employee_GetEmployeeSalesRankings", _args, callback, asyncState);
+                return _result;
+            }
+            
+            public System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank> EndEmployee_GetEmployeeSalesRankings(System.IAsyncResult result) {
+                object[] _args = new object[0];
+                System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank> _result = ((System.Collections.ObjectModel.ObservableCollection<EmployeeSalesRank>)(base.EndInvoke("Employee_GetEmployeeSalesRankings", _args, result)));
                 return _result;
             }
             

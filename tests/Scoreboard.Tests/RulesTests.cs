@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using Scoreboard.BusinessRules;
+using Scoreboard.DataObjects;
+using Xunit;
+
+namespace Scoreboard.Tests
+{
+    /// <summary>Rules of 002 and 006 that need no database.</summary>
+    public class RulesTests
+    {
+        static readonly DateTime Noon = new DateTime(2026, 12, 13, 12, 0, 0);
+
+        [Fact]
+        public void CheckCountsItsGuestsOnlyWhileOpenAtTheEndPoint()
+        {
+            CheckItem closedAfter = new CheckItem(1, 4, Noon.AddHours(-1), Noon.AddHours(1), 2, 30m, 25m, 5m, 0m);
+            CheckItem closedBefore = new CheckItem(2, 3, Noon.AddHours(-1), Noon.AddMinutes(-30), 2, 10m, 8m, 2m, 0m);
+            CheckItem stillOpen = new CheckItem(3, 2, Noon.AddHours(-1), new DateTime(1900, 1, 1), 3, 10m, 8m, 2m, 0m);
+
+            Assert.Equal(4, closedAfter.AggregateGuestCount(Noon.AddHours(-3), Noon));
+            Assert.Equal(4, closedAfter.AggregateGuestCount(Noon, Noon.AddHours(-3)));
+            Assert.Equal(0, closedBefore.AggregateGuestCount(Noon.AddHours(-3), Noon));
+            Assert.Equal(2, stillOpen.AggregateGuestCount(Noon.AddHours(-3), Noon));
+            Assert.Equal(0, closedAfter.AggregateGuestCount(Noon.AddHours(-3), Noon.AddHours(-2)));
+
+            Assert.Equal(30m, closedAfter.AggregateCheckTotal(2));
+            Assert.Equal(0m, closedAfter.AggregateCheckTotal(3));
+            Assert.Equal(25m, closedAfter.AggregateTotalSales(2));
+            Assert.Equal(5m, closedAfter.AggregateTotalTax(2));
+        }
+
+        [Fact]
+        public void ContestResultsSortByPointsThenName()
+        {
+            List<EmployeeContest> list = new List<EmployeeContest>
+            {
+                new EmployeeContest { ServerName = "bob", Points = 5 },
+                new EmployeeContest { ServerName = "Ann", Points = 5 },
+                new EmployeeContest { ServerName = "Cid", Points = 9 },
+            };
+            list.Sort(EmployeeContest.sortContestAscending());
+            Assert.Equal(new[] { "Ann", "bob", "Cid" }, list.ConvertAll(c => c.ServerName));
+            list.Sort(EmployeeContest.sortContestDescending());
+            Assert.Equal(new[] { "Cid", "bob", "Ann" }, list.ConvertAll(c => c.ServerName));
+        }
+
+        [Fact]
+        public void BusinessStartDayOfWeekIgnoresCaseAndDefaultsToMonday()
+        {
+            Scoreboard.DataObjects.Site site = new Scoreboard.DataObjects.Site();
+            site.SetBusinessStartDayOfWeek("friday");
+            Assert.Equal(DayOfWeek.Friday, site.BusinessStartDayOfWeek);
+            site.SetBusinessStartDayOfWeek("Fri");
+            Assert.Equal(DayOfWeek.Monday, site.BusinessStartDayOfWeek);
+        }
+
+        [Fact]
+        public void TimeConversions()
+        {
+            Assert.Equal(5400, utils.HhMmSsToSeconds("1:30"));
+            Assert.Equal(3600, utils.HhMmSsToSeconds("1"));
+            Assert.Equal(3661, utils.HhMmSsToSeconds("1:01:01"));
+            Assert.Equal(0, utils.HhMmSsToSeconds("1:1:1:1"));
+            Assert.Equal("01:30", utils.SecondsToHhMm(5400));
+            Assert.Equal("25:00:00", utils.SecondsToHhMmSs(90000));
+            Assert.Equal("01:01", utils.SecondsToMmSs(3661));
+        }
+
+        [Fact]
+        public void StartOfBusinessIsTheDayBeforeUntilTheStartTime()
+        {
+            DateTime start = new DateTime(1, 1, 1, 5, 30, 0);
+            Assert.Equal(new DateTime(2026, 12, 12, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 4, 0, 0)));
+            Assert.Equal(new DateTime(2026, 12, 12, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 5, 10, 0)));
+            Assert.Equal(new DateTime(2026, 12, 13, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 5, 45, 0)));
+            Assert.Equal(new DateTime(2026, 12, 13, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 23, 0, 0)));
+        }
+
+        static SystemSettings ConvertSettings(DataTable dt)
+        {
+            MethodInfo convert = typeof(Settings).GetMethod("ConvertSettings", BindingFlags.Static | BindingFlags.NonPublic);
+            return (SystemSettings)convert.Invoke(null, new object[] { dt });
+        }
+
+        [Fact]
+        public void SettingsRowsBuildTheSiteAndTheLaborRules()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("TypeID", typeof(int));
+            dt.Columns.Add("Value", typeof(string));
+            dt.Rows.Add((int)SettingType.SiteName, "Main Street");
+            dt.Rows.Add((int)SettingType.SiteNumber, "42");
+            dt.Rows.Add((int)SettingType.BusinessStartDayOfWeek, "Sunday");
+            dt.Rows.Add((int)SettingType.FilterPunchOuts, "True");
+            dt.Rows.Add((int)SettingType.BreakListWarningTime, "4:00");
+            dt.Rows.Add((int)SettingType.BreakListErrorColor, "#FF0000");
+            dt.Rows.Add((int)SettingType.BreakListFilter, "30");
+            dt.Rows.Add((int)SettingType.DailyHoursListErrorTime, "8:30");
+            dt.Rows.Add(9999, "unknown type ids are skipped");
+
+            SystemSettings ss = ConvertSettings(dt);
+
+            Assert.Equal("Main Street", ss.Site.Name);
+            Assert.Equal(42, ss.Site.SiteNumber);
+            Assert.Equal(DayOfWeek.Sunday, ss.Site.BusinessStartDayOfWeek);
+            Assert.True(ss.Site.FilterDailyPunchOuts);
+            Assert.Equal(4 * 3600, ss.LaborItem(LaborRuleType.Break).WarningElapsedTimeSeconds);
+            Assert.Equal("#FF0000", ss.LaborItem(LaborRuleType.Break).ErrorColor);
+            Assert.Equal(30 * 60, ss.LaborItem(LaborRuleType.Break).FilterTimeSeconds);
+            Assert.Equal(8 * 3600 + 30 * 60, ss.LaborItem(LaborRuleType.Daily).ErrorElapsedTimeSeconds);
+            Assert.False(ss.Contains(LaborRuleType.Weekly));
+        }
+    }
+}
