@@ -147,6 +147,14 @@ namespace Scoreboard.Silverlight.Client
                 this.RootVisual = new MainPage();
             }
 
+            // The reload timer gets the start time and the main page's Reload here; SBSiteInfo's
+            // first reply gives it the reset time and starts it.
+            AppReloadTimer.Instance.SetAppStartTime(DateTime.Now);
+            if (this.RootVisual is MainPage)
+            {
+                AppReloadTimer.Instance.SetLoaderCallback(((MainPage)this.RootVisual).Reload);
+            }
+
             // The log is set up after RootVisual, so an exception thrown while building the page
             // reaches the unhandled handler with log still null.
             log = LogManager.GetLog(typeof(MainPage));

@@ -21,7 +21,7 @@ namespace Scoreboard.Silverlight.Client
         {
             try
             {
-                var storeType = StorageManager.UserStore.Site;
+                var storeType = StorageManager.UserStore.Application;
                 var appName = this.AppNameBox.Text.Trim();
                 using (var log = new FileLogger(appName))
                 {

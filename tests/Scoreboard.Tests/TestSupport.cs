@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Npgsql;
 using Xunit;
@@ -17,7 +20,12 @@ namespace Scoreboard.Tests
     {
         static string ConnectionString
         {
-            get { return ConfigurationManager.ConnectionStrings["scoreboard"].ConnectionString; }
+            get
+            {
+                NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["scoreboard"].ConnectionString);
+                builder.Database = Environment.GetEnvironmentVariable("SCOREBOARD_DB") ?? builder.Database;
+                return builder.ConnectionString;
+            }
         }
 
         /// <summary>Runs sql with @p0, @p1... bound to args.</summary>
@@ -68,6 +76,48 @@ namespace Scoreboard.Tests
         public static HttpResponseMessage Send(HttpRequestMessage request)
         {
             return client.SendAsync(request).Result;
+        }
+
+        /// <summary>
+        /// Posts a page back as a browser would: the fields of the page's form as they stand
+        /// (inputs, checked boxes, selected options), changed by the given ones; returns the answer.
+        /// </summary>
+        public static string PostBack(string path, string page, params string[] nameValues)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(page, "<input[^>]*>", RegexOptions.IgnoreCase))
+            {
+                string name = Attr(m.Value, "name"), type = (Attr(m.Value, "type") ?? "text").ToLowerInvariant();
+                if (name == null || type == "submit" || type == "button" || type == "image") continue;
+                if ((type == "checkbox" || type == "radio") && m.Value.IndexOf("checked", StringComparison.OrdinalIgnoreCase) < 0) continue;
+                fields[name] = WebUtility.HtmlDecode(Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : ""));
+            }
+            foreach (Match m in Regex.Matches(page, "<select[^>]*>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                Match option = Regex.Match(m.Groups[1].Value, "<option[^>]*selected[^>]*>", RegexOptions.IgnoreCase);
+                if (!option.Success) option = Regex.Match(m.Groups[1].Value, "<option[^>]*>", RegexOptions.IgnoreCase);
+                string name = Attr(m.Value.Substring(0, m.Value.IndexOf('>') + 1), "name");
+                if (name != null && option.Success) fields[name] = WebUtility.HtmlDecode(Attr(option.Value, "value") ?? "");
+            }
+            foreach (Match m in Regex.Matches(page, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                fields[Attr(m.Value, "name")] = WebUtility.HtmlDecode(m.Groups[1].Value);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                if (nameValues[i + 1] == null) fields.Remove(nameValues[i]);
+                else fields[nameValues[i]] = nameValues[i + 1];
+            }
+            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Url + path);
+            request.Content = new FormUrlEncodedContent(fields);
+            HttpResponseMessage response = Send(request);
+            string text = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.IsSuccessStatusCode, path + ": " + text);
+            return text;
+        }
+
+        static string Attr(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\b" + name + "\\s*=\\s*(\"([^\"]*)\"|'([^']*)')", RegexOptions.IgnoreCase);
+            return m.Success ? (m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value) : null;
         }
 
         /// <summary>Calls a live operation over SOAP 1.1 and returns its result element.</summary>

@@ -29,7 +29,7 @@ namespace Scoreboard.Silverlight.Client.Controls
         public SBDebugWindow()
         {
             this.InitializeComponent();
-            _client = Utils.GetScoreboardServiceClient();
+            _client = WebProxyHelper.GetScoreboardServiceClient();
             // Unlike the other controls, this window subscribes once for its lifetime and reuses
             // one client for every call.
             _client.Site_GetAuditGridCompleted += _client_Site_GetAuditGridCompleted;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Scoreboard.Silverlight.Client.Classes;
 using Scoreboard.Silverlight.Client.ScoreboardService;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Scoreboard.Silverlight.Client.Classes;
 using Scoreboard.Silverlight.Client.ScoreboardService;
 
 namespace Scoreboard.Silverlight.Client.Controls

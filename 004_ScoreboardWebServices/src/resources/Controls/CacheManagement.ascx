@@ -9,9 +9,10 @@
 <asp:GridView ID="gvCurrentCache" runat="server" AutoGenerateColumns="true" EnableViewState="false" CellPadding="3"
     EmptyDataText="No cached statistics." />
 <h3>Current Data Statistics</h3>
-<%-- The same function the Settings rules read; the code sets LastUpdate to today. --%>
+<%-- The same function the Settings rules read. The code sets LastUpdate to today's date; the time of day
+     is now's, so that the business day is the current one, as in the cached statistics. --%>
 <asp:SqlDataSource ID="sdsDataStatistics" runat="server" ConnectionString="<%$ ConnectionStrings:scoreboard %>"
-    ProviderName="Npgsql" SelectCommand="SELECT * FROM spGetDataStatistics(dtCalendar => @LastUpdate)">
+    ProviderName="Npgsql" SelectCommand="SELECT * FROM spGetDataStatistics(dtCalendar => @LastUpdate + (LOCALTIMESTAMP - CURRENT_DATE))">
     <SelectParameters>
         <asp:Parameter Name="LastUpdate" Type="DateTime" />
     </SelectParameters>

@@ -21,8 +21,8 @@
     <asp:ImageButton ID="ibtnSelectedContestDetailsExpand" runat="server" AlternateText="[+/-]" OnClientClick="return false;" />
     <b>Contest Details</b>
 </asp:Panel>
-<%-- Enabled by Add or Load. --%>
-<asp:Panel ID="pnlSelectedContestDetails" runat="server" Enabled="false">
+<%-- Left enabled: on Mono a panel disabled in markup and enabled by the code is disabled again on the next postback, and its check boxes then ignore their posted values. --%>
+<asp:Panel ID="pnlSelectedContestDetails" runat="server">
     <table cellpadding="3">
         <tr>
             <td>Name</td>
@@ -58,7 +58,8 @@
         <tr>
             <td valign="top">Items</td>
             <td valign="top">
-                <asp:ListBox ID="lbAllItems" runat="server" Rows="10" Width="250px" SelectionMode="Multiple" /><br />
+                <%-- One item at a time: Mono's ListBox throws on a posted multiple selection. --%>
+                <asp:ListBox ID="lbAllItems" runat="server" Rows="10" Width="250px" SelectionMode="Single" /><br />
                 <ajaxToolkit:ListSearchExtender ID="lseAllItems" runat="server" TargetControlID="lbAllItems" />
                 <button type="button" class="button" onclick="addItem();">Add Item</button>
             </td>

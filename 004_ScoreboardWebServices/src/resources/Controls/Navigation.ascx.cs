@@ -23,7 +23,8 @@ namespace Scoreboard.WebServices.resources.Controls
             menuList.Items.Clear();
             menuList.DisplayMode = BulletedListDisplayMode.HyperLink;
 
-            menuList.Items.Add(new ListItem("Home", "~/Default.aspx"));
+            // The links are resolved here: Mono's BulletedList writes "~/" links as given.
+            menuList.Items.Add(new ListItem("Home", ResolveUrl("~/Default.aspx")));
             foreach (string manyFiles in System.IO.Directory.GetFiles(Server.MapPath(@"~/resources/Controls")))
             {
                 // The file name is taken from the last segment of the path, split on either
@@ -38,7 +39,7 @@ namespace Scoreboard.WebServices.resources.Controls
                     {
                         // Every .ascx in the folder becomes a menu link, underscores shown as
                         // spaces, e.g. "Cache_Management" gives "Cache Management".
-                        menuList.Items.Add(new ListItem(formattedName.Replace("_", " "), "~/Default.aspx?page=" + formattedName));
+                        menuList.Items.Add(new ListItem(formattedName.Replace("_", " "), ResolveUrl("~/Default.aspx?page=" + formattedName)));
                     }
                 }
             }
