@@ -112,8 +112,9 @@ namespace Scoreboard.WebServices.resources.Controls
                                 case SettingUIType.Boolean:
                                     // The Boolean case never rejects a row: an unparseable value
                                     // saves as False.
-                                    bool.TryParse(((DropDownList)row.FindControl("ddlSettingValue")).SelectedValue, out blnExecute);
-                                    settingValue = blnExecute.ToString();
+                                    bool blnValue;
+                                    bool.TryParse(((DropDownList)row.FindControl("ddlSettingValue")).SelectedValue, out blnValue);
+                                    settingValue = blnValue.ToString();
                                     break;
 
                                 case SettingUIType.DaysOfWeek:
