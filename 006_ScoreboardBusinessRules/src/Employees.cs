@@ -289,7 +289,7 @@ namespace Scoreboard.BusinessRules
 
             EmployeeTimeClockDisplay display = new EmployeeTimeClockDisplay();
             display.EmployeeName = employeeName;
-            display.ExpectedBreakClockOutTime = errorReached ?? dtNow.AddSeconds(rule.ErrorElapsedTimeSeconds - counted);
+            display.ExpectedBreakClockOutTime = errorReached ?? dtNow.AddTicks((long)Math.Round((rule.ErrorElapsedTimeSeconds - counted) * TimeSpan.TicksPerSecond));
             display.TimeCounter = utils.SecondsToHhMm((int)counted);
             if (counted >= rule.ErrorElapsedTimeSeconds)
             {
