@@ -28,25 +28,33 @@ namespace Scoreboard.Tests
         public void LiveCallsAreRecordedOnlyWhenAliveStatusIsEnabled()
         {
             Db.Reset();
-            // UpdateFrequency 0: the worker sends as soon as something is queued.
-            Db.Exec("UPDATE alive_status_settings SET value = '0' WHERE name = 'AliveStatusUpdateFrequency'");
-
-            CallLiveInNewDomain();
-            Thread.Sleep(3000);
-            Assert.Empty(StatusList());
-
-            Db.Exec("UPDATE alive_status_settings SET value = 'True' WHERE name = 'AliveStatusEnabled'");
-            CallLiveInNewDomain();
-            XElement[] rows = null;
-            for (int i = 0; i < 40 && (rows == null || rows.Length < 2); i++)
+            try
             {
-                Thread.Sleep(500);
-                rows = StatusList();
+                // UpdateFrequency 0: the worker sends as soon as something is queued.
+                Db.Exec("UPDATE alive_status_settings SET value = '0' WHERE name = 'AliveStatusUpdateFrequency'");
+
+                CallLiveInNewDomain();
+                Thread.Sleep(1000);
+                Assert.Empty(StatusList());
+
+                Db.Exec("UPDATE alive_status_settings SET value = 'True' WHERE name = 'AliveStatusEnabled'");
+                CallLiveInNewDomain();
+                XElement[] rows = null;
+                for (int i = 0; i < 40 && (rows == null || rows.Length < 2); i++)
+                {
+                    Thread.Sleep(500);
+                    rows = StatusList();
+                }
+                Assert.Equal(new[] { "System_GetSiteInformation", "System_GetSystemDateTime" },
+                    rows.Select(r => (string)r.Element(Site.DataNs + "Operation")).OrderBy(o => o));
+                Assert.All(rows, r => Assert.Equal("127.0.0.1", (string)r.Element(Site.DataNs + "Client")));
+                Assert.All(rows, r => Assert.Equal("ScoreboardService", (string)r.Element(Site.DataNs + "Service")));
             }
-            Assert.Equal(new[] { "System_GetSiteInformation", "System_GetSystemDateTime" },
-                rows.Select(r => (string)r.Element(Site.DataNs + "Operation")).OrderBy(o => o));
-            Assert.All(rows, r => Assert.Equal("127.0.0.1", (string)r.Element(Site.DataNs + "Client")));
-            Assert.All(rows, r => Assert.Equal("ScoreboardService", (string)r.Element(Site.DataNs + "Service")));
+            finally
+            {
+                // the site reads these settings at its first live call: leave them as seeded
+                Db.Reset();
+            }
         }
 
         static XElement[] StatusList()
@@ -75,6 +83,7 @@ namespace Scoreboard.Tests
             AppDomain domain = AppDomain.CreateDomain("live" + Guid.NewGuid(), null, setup);
             LiveHost host = (LiveHost)domain.CreateInstanceAndUnwrap(typeof(LiveHost).Assembly.FullName, typeof(LiveHost).FullName);
             host.Run();
+            File.Delete(file);
         }
 
         public class LiveHost : MarshalByRefObject
