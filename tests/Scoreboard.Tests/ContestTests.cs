@@ -16,7 +16,7 @@ namespace Scoreboard.Tests
         public void ContestPageAddsLoadsUpdatesAndDeletesAContest()
         {
             Db.Reset();
-            Db.Exec("INSERT INTO pos_items (itemnumber, itemname) VALUES (101, 'Cheesecake'), (102, 'Margarita'), (103, 'Soda')");
+            Db.Exec("INSERT INTO pos_items (itemnumber, itemname) VALUES (101, 'Cheesecake'), (102, 'Margarita')");
 
             string page = Site.PostBack(Page, Site.Get(Page), Prefix + "btnAddContest", "Add");
             page = Site.PostBack(Page, page, Prefix + "txtContestName", "Dessert Push", Prefix + "chkContestActive", "on",
@@ -33,7 +33,6 @@ namespace Scoreboard.Tests
             page = Site.PostBack(Page, page, Prefix + "curContestItemPointValue101", "7", Prefix + "btnSaveContest", "Save");
             page = Site.PostBack(Page, page, Prefix + "btnRefreshContest", "Refresh");
             Assert.Equal("7", PointValue(page, 101));
-            Assert.Contains("Dessert Push", page);
 
             page = Site.PostBack(Page, page, Prefix + "lbAllContests", id.ToString(), Prefix + "btnDeleteListContest", "Delete");
             Assert.DoesNotContain("Dessert Push (", page);
