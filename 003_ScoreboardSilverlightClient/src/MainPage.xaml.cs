@@ -13,8 +13,7 @@ namespace Scoreboard.Silverlight.Client
 		{
 			this.InitializeComponent();
 
-      // Panels start as soon as the page is built; QualityFastMetrics is never started here though
-      // StopControls detaches it.
+      // Panels start as soon as the page is built.
       StartControls();
 		}
 
@@ -29,6 +28,7 @@ namespace Scoreboard.Silverlight.Client
       ServerSalesGrid.ControlStart();
       SalesGrid.ControlStart();
       ReservationsGrid.ControlStart();
+      QualityFastMetrics.ControlStart();
       OpenTableWaitParties.ControlStart();
       MealPeriodAlertGrid.ControlStart();
       GuestLaborChart.ControlStart();
@@ -36,6 +36,7 @@ namespace Scoreboard.Silverlight.Client
       ContestChart.ControlStart();
       CompsGrid.ControlStart();
       AlertsGrid.ControlStart();
+      ServerWatchdog.Instance.WatchdogExpired += this.OnWatchdogExpired;
     }
 
     /// <summary>
@@ -59,6 +60,7 @@ namespace Scoreboard.Silverlight.Client
       ContestChart.Detach();
       CompsGrid.Detach();
       AlertsGrid.Detach();
+      ServerWatchdog.Instance.WatchdogExpired -= this.OnWatchdogExpired;
     }
 
     /// <summary>

@@ -39,6 +39,17 @@ namespace Scoreboard.Silverlight.Client
             #region Methods
             public void Reset()
             {
+                lock (this.access)
+                {
+                    if (this.clock == null)
+                    {
+                        this.clock = new Timer(TimerHandler, null, TIMER_5MINUTES, Timeout.Infinite);
+                    }
+                    else
+                    {
+                        this.clock.Change(TIMER_5MINUTES, Timeout.Infinite);
+                    }
+                }
             }
             #endregion Methods
 

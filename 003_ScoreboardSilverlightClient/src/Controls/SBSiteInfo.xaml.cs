@@ -43,6 +43,7 @@ namespace Scoreboard.Silverlight.Client.Controls
             {
                 if (e != null && e.Error == null)
                 {
+                    ServerWatchdog.Instance.Reset();
                     this.Site.Content = String.Format("{0} - {1}", e.Result.SiteNumber, e.Result.SiteName);
 
                     // The reset time is taken from the first good reply only; later changes on the
