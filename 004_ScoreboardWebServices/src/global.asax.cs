@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using System.Security.Principal;
+using System.ServiceModel;
 
 using log4net;
 using log4net.Config;
 
 using Scoreboard.BusinessRules;
+using Scoreboard.WebServices.Library.Publisher;
 
 namespace Scoreboard.WebServices
 {
@@ -20,6 +22,7 @@ namespace Scoreboard.WebServices
         // global fields
         private static DateTime g_dtBusinessStartTimeOfDay = new DateTime();
         private static DateTime g_dtBusinessStartWeekTimeOfDay = new DateTime();
+        private static ServiceHost g_shSubscriptionManager = null;
 
         #region "Event Handlers"
         /// <summary>
@@ -29,6 +32,10 @@ namespace Scoreboard.WebServices
         {
             // log4net reads its setup from app.log4net in the application root, once at startup.
             XmlConfigurator.Configure(new FileInfo(Server.MapPath("app.log4net")));
+
+            // The event subscriptions are duplex, served over net.tcp at the endpoint web.config gives.
+            g_shSubscriptionManager = new ServiceHost(typeof(ScoreboardSubscriptionManager));
+            g_shSubscriptionManager.Open();
         }
 
         /// <summary>
@@ -75,7 +82,10 @@ namespace Scoreboard.WebServices
         /// </summary>
         protected void Application_End(object sender, EventArgs e)
         {
-
+            if (g_shSubscriptionManager != null)
+            {
+                g_shSubscriptionManager.Close();
+            }
         }
         #endregion
 

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Concurrent;
+using System.ServiceModel;
 using System.Text.RegularExpressions;
 using Scoreboard.WebServices.Library.Publisher;
 using Xunit;
 
 namespace Scoreboard.Tests
 {
-    /// <summary>The cache management page and the scoreboard publisher (issue 11).</summary>
+    /// <summary>The cache management page (issue 11) and the event subscriptions the site hosts (issue 16).</summary>
     public class PagesTests
     {
         const string CachePage = "/Default.aspx?page=CacheManagement";
@@ -34,43 +35,50 @@ namespace Scoreboard.Tests
         }
 
         [Fact]
-        public void PublisherNotifiesTheSubscribersWhoseMaskHoldsTheFlag()
+        public void FireEventReachesTheSiteSubscribersWhoseMaskHoldsTheFlag()
         {
-            const GadgetDataEventFlag labor = GadgetDataEventFlag.GuestAndLaborGadgetDataChanged, comps = GadgetDataEventFlag.CompsGadgetDataChanged;
-            Guid a = Guid.NewGuid(), b = Guid.NewGuid();
-            Listener la = new Listener(), lb = new Listener();
-            ScoreboardPublisher publisher = new ScoreboardPublisher();
-            ScoreboardPublisher.Subscribe(a, la, labor | comps);
-            ScoreboardPublisher.Subscribe(b, lb, GadgetDataEventFlag.SalesGadgetDataChanged);
+            const GadgetDataEventFlag labor = GadgetDataEventFlag.GuestAndLaborGadgetDataChanged, comps = GadgetDataEventFlag.CompsGadgetDataChanged,
+                                      sales = GadgetDataEventFlag.SalesGadgetDataChanged;
+            Listener listener = new Listener();
+            DuplexChannelFactory<IScoreboardEvents> factory = new DuplexChannelFactory<IScoreboardEvents>(
+                new InstanceContext(listener), new NetTcpBinding(SecurityMode.None), Site.EventsUrl);
+            IScoreboardEvents events = factory.CreateChannel();
+            Guid id = Guid.NewGuid();
             try
             {
-                publisher.FireEvent(labor);
-                Assert.Equal(labor, la.Next(5000));
-                Assert.Null(lb.Next(300));
+                events.Subscribe(id, labor | comps);
+                Fire(labor);
+                Assert.Equal(labor, listener.Next(5000));
+                Fire(sales);
+                Assert.Null(listener.Next(300));
 
                 // a repeated subscription adds its flags; an unsubscription clears only its own
-                ScoreboardPublisher.Subscribe(b, lb, labor);
-                ScoreboardPublisher.Unsubscribe(a, la, labor);
-                publisher.FireEvent(labor);
-                Assert.Equal(labor, lb.Next(5000));
-                Assert.Null(la.Next(300));
-                publisher.FireEvent(comps);
-                Assert.Equal(comps, la.Next(5000));
-                publisher.FireEvent(GadgetDataEventFlag.SalesGadgetDataChanged);
-                Assert.Equal(GadgetDataEventFlag.SalesGadgetDataChanged, lb.Next(5000));
+                events.Subscribe(id, sales);
+                events.Unsubscribe(id, labor);
+                Fire(labor);
+                Assert.Null(listener.Next(300));
+                Fire(sales);
+                Assert.Equal(sales, listener.Next(5000));
 
                 // AllEvents drops the subscriber
-                ScoreboardPublisher.Unsubscribe(b, lb, GadgetDataEventFlag.AllEvents);
-                publisher.FireEvent(GadgetDataEventFlag.SalesGadgetDataChanged);
-                Assert.Null(lb.Next(300));
+                events.Unsubscribe(id, GadgetDataEventFlag.AllEvents);
+                Fire(comps);
+                Assert.Null(listener.Next(300));
             }
             finally
             {
-                ScoreboardPublisher.Unsubscribe(a);
-                ScoreboardPublisher.Unsubscribe(b);
+                events.Disconnect(id);
+                factory.Abort();
             }
         }
 
+        static void Fire(GadgetDataEventFlag flag)
+        {
+            const string page = "/TestPublisherForm.aspx";
+            Site.PostBack(page, Site.Get(page), "EventFlagBox", ((int)flag).ToString(), "FireEventButton", "Fire Event");
+        }
+
+        [CallbackBehavior(UseSynchronizationContext = false)]
         class Listener : IScoreboardEventCallback
         {
             readonly BlockingCollection<GadgetDataEventFlag> got = new BlockingCollection<GadgetDataEventFlag>();
