@@ -254,14 +254,14 @@ namespace Scoreboard.BusinessRules
                 bool punchHandled = false;
                 foreach (EmployeePunch punch in punches)
                 {
-                    // A single punch that is not a Start is ignored; otherwise every punch is
+                    // A single punch that is not an In is ignored; otherwise every punch is
                     // considered.
                     if (punch.Type == PunchType.In || punches.Count != 1)
                     {
                         if ((punch.EventTime >= intervalStart) && (punch.EventTime < eventTime))
                         {
-                            // Only a punch that toggles the state counts, so repeated Starts or
-                            // Stops are ignored.
+                            // Only a punch that toggles the state counts, so repeated Ins or
+                            // Outs are ignored.
                             if ((clockedIn && (punch.Type == PunchType.Out)) || (!clockedIn && (punch.Type == PunchType.In)))
                             {
                                 punchHandled = true;

@@ -21,15 +21,6 @@ BEGIN
     RETURN nRows;
 END $$;
 
--- Every recorded activity, the latest first.
-CREATE OR REPLACE FUNCTION spGetClientActivities()
-RETURNS TABLE ("Client" varchar, "Host" varchar, "Service" varchar, "Operation" varchar, "TimeStamp" timestamp)
-LANGUAGE sql STABLE AS $$
-    SELECT client, host, service, operation, activitytime
-    FROM client_activity
-    ORDER BY activitytime DESC, client, host, service, operation;
-$$;
-
 -- The latest activity of each client, host, service and operation (SystemClientActivityStatus).
 CREATE OR REPLACE FUNCTION spGetClientActivityStatusList()
 RETURNS TABLE ("Client" varchar, "Host" varchar, "Service" varchar, "Operation" varchar, "TimeStamp" timestamp)
@@ -38,11 +29,4 @@ LANGUAGE sql STABLE AS $$
     FROM client_activity
     GROUP BY client, host, service, operation
     ORDER BY client, host, service, operation;
-$$;
-
--- Deletes the activities of a client address; returns the number of rows deleted.
-CREATE OR REPLACE FUNCTION spDeleteClientActivity(ClientAddress varchar)
-RETURNS int LANGUAGE sql AS $$
-    WITH d AS (DELETE FROM client_activity WHERE client = $1 RETURNING 1)
-    SELECT count(*)::int FROM d;
 $$;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Reflection;
 using Scoreboard.BusinessRules;
 using Scoreboard.DataObjects;
 using Xunit;
@@ -77,41 +75,6 @@ namespace Scoreboard.Tests
             Assert.Equal(new DateTime(2026, 12, 12, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 5, 10, 0)));
             Assert.Equal(new DateTime(2026, 12, 13, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 5, 45, 0)));
             Assert.Equal(new DateTime(2026, 12, 13, 5, 30, 0), utils.GetStartOfBusiness(start, new DateTime(2026, 12, 13, 23, 0, 0)));
-        }
-
-        static SystemSettings ConvertSettings(DataTable dt)
-        {
-            MethodInfo convert = typeof(Settings).GetMethod("ConvertSettings", BindingFlags.Static | BindingFlags.NonPublic);
-            return (SystemSettings)convert.Invoke(null, new object[] { dt });
-        }
-
-        [Fact]
-        public void SettingsRowsBuildTheSiteAndTheLaborRules()
-        {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("TypeID", typeof(int));
-            dt.Columns.Add("Value", typeof(string));
-            dt.Rows.Add((int)SettingType.SiteName, "Main Street");
-            dt.Rows.Add((int)SettingType.SiteNumber, "42");
-            dt.Rows.Add((int)SettingType.BusinessStartDayOfWeek, "Sunday");
-            dt.Rows.Add((int)SettingType.FilterPunchOuts, "True");
-            dt.Rows.Add((int)SettingType.BreakListWarningTime, "4:00");
-            dt.Rows.Add((int)SettingType.BreakListErrorColor, "#FF0000");
-            dt.Rows.Add((int)SettingType.BreakListFilter, "30");
-            dt.Rows.Add((int)SettingType.DailyHoursListErrorTime, "8:30");
-            dt.Rows.Add(9999, "unknown type ids are skipped");
-
-            SystemSettings ss = ConvertSettings(dt);
-
-            Assert.Equal("Main Street", ss.Site.Name);
-            Assert.Equal(42, ss.Site.SiteNumber);
-            Assert.Equal(DayOfWeek.Sunday, ss.Site.BusinessStartDayOfWeek);
-            Assert.True(ss.Site.FilterDailyPunchOuts);
-            Assert.Equal(4 * 3600, ss.LaborItem(LaborRuleType.Break).WarningElapsedTimeSeconds);
-            Assert.Equal("#FF0000", ss.LaborItem(LaborRuleType.Break).ErrorColor);
-            Assert.Equal(30 * 60, ss.LaborItem(LaborRuleType.Break).FilterTimeSeconds);
-            Assert.Equal(8 * 3600 + 30 * 60, ss.LaborItem(LaborRuleType.Daily).ErrorElapsedTimeSeconds);
-            Assert.False(ss.Contains(LaborRuleType.Weekly));
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Scoreboard.Tests
         public void LiveServiceAnswersWithTheServerTime()
         {
             DateTime time = DateTime.Parse(Site.Live("System_GetSystemDateTime").Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-            Assert.InRange(time, DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5));
+            Assert.InRange(time, DateTime.UtcNow.AddMinutes(-5), DateTime.UtcNow.AddMinutes(5));
         }
 
         [Fact]
