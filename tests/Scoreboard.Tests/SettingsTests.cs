@@ -75,6 +75,22 @@ namespace Scoreboard.Tests
         }
 
         [Fact]
+        public void DatedServiceGivesTheSiteSettingsOfTheAskedDay()
+        {
+            Db.Reset();
+            Db.SetSetting("BusinessStartTime", "00:00");
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            Db.Exec("INSERT INTO checks (checknumber, guestcount, checkopendate, totalsales) VALUES (1, 4, @p0, 50), (2, 9, @p1, 99)",
+                    yesterday.AddHours(12), DateTime.Now);
+
+            XElement site = Site.Soap("/ScoreboardServiceLive.svc/BasicHttpEndpoint", "http://tempuri.org/", "IScoreboardService",
+                                      "System_GetSiteSettings", "<dtCalendarDate>" + yesterday.ToString("s") + "</dtCalendarDate>");
+
+            Assert.Equal(50m, (decimal)site.Element(D + "Sales"));
+            Assert.Equal(4, (int)site.Element(D + "GuestCount"));
+        }
+
+        [Fact]
         public void SystemSettingsCarryTheLaborRulesBuiltFromTheirRows()
         {
             Db.Reset();

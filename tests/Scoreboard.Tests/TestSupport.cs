@@ -63,6 +63,7 @@ namespace Scoreboard.Tests
     static class Site
     {
         public static readonly string Url = Environment.GetEnvironmentVariable("SCOREBOARD_URL") ?? "http://127.0.0.1:8080";
+        public static readonly string EventsUrl = Environment.GetEnvironmentVariable("SCOREBOARD_EVENTS_URL") ?? "net.tcp://127.0.0.1:8081/ScoreboardEvents";
         public const string LiveNs = "http://www.scoreboard-vendor.example/scoreboard";
         public static readonly XNamespace Ns = LiveNs;
         public static readonly XNamespace DataNs = "http://schemas.datacontract.org/2004/07/Scoreboard.DataObjects";
@@ -131,7 +132,7 @@ namespace Scoreboard.Tests
             string envelope = string.Format("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><{0} xmlns=\"{1}\">{2}</{0}></s:Body></s:Envelope>", operation, ns, body);
             HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, Url + path);
             request.Content = new StringContent(envelope, Encoding.UTF8, "text/xml");
-            request.Headers.Add("SOAPAction", "\"" + ns + "/" + contract + "/" + operation + "\"");
+            request.Headers.Add("SOAPAction", "\"" + ns.TrimEnd('/') + "/" + contract + "/" + operation + "\"");
             HttpResponseMessage response = Send(request);
             string text = response.Content.ReadAsStringAsync().Result;
             Assert.True(response.IsSuccessStatusCode, operation + ": " + text);
