@@ -68,8 +68,8 @@ namespace Scoreboard.DataObjects
         protected LaborRuleType _enumRuleType;
 
         /// <summary>
-        /// Subclasses override this with a fixed value and no setter, so on them the stored field
-        /// is ignored and assigning Type has no effect.
+        /// Subclasses override this with a fixed value and an empty setter (the data contract needs
+        /// one), so on them the stored field is ignored and assigning Type has no effect.
         /// </summary>
         [DataMember]
         public virtual LaborRuleType Type
@@ -91,6 +91,7 @@ namespace Scoreboard.DataObjects
         public override LaborRuleType Type
         {
             get { return LaborRuleType.Break; }
+            set { }
         }
     }
 
@@ -102,6 +103,7 @@ namespace Scoreboard.DataObjects
         public override LaborRuleType Type
         {
             get { return LaborRuleType.Daily; }
+            set { }
         }
     }
 
@@ -113,6 +115,7 @@ namespace Scoreboard.DataObjects
         public override LaborRuleType Type
         {
             get { return LaborRuleType.Weekly; }
+            set { }
         }
     }
 }

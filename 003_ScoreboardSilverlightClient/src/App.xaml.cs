@@ -156,7 +156,7 @@ namespace Scoreboard.Silverlight.Client
             }
 
             // The log is set up after RootVisual, so an exception thrown while building the page
-            // reaches the unhandled handler with log still null.
+            // reaches the unhandled handler with log still null, and the handler skips it.
             log = LogManager.GetLog(typeof(MainPage));
         }
 
@@ -176,11 +176,17 @@ namespace Scoreboard.Silverlight.Client
             // Marking the error handled keeps the plug-in running instead of tearing it down.
             e.Handled = true;
            
-            log.Error("Application unhandled exception.", e.ExceptionObject);
+            if (log != null)
+            {
+                log.Error("Application unhandled exception.", e.ExceptionObject);
+            }
              
             // Reporting is queued on the dispatcher so the browser exception is thrown outside
-            // this handler.
-            Deployment.Current.Dispatcher.BeginInvoke(() => ReportErrorToDOM(e));
+            // this handler; without a debugger it is queued once, below.
+            if (Debugger.IsAttached)
+            {
+                Deployment.Current.Dispatcher.BeginInvoke(() => ReportErrorToDOM(e));
+            }
             
             if (!Debugger.IsAttached)
             {

@@ -16,10 +16,13 @@ namespace Scoreboard.WebServices
         }
         protected void FireEventButton_Click(object sender, EventArgs e)
         {
-            // int.Parse throws on empty, non-numeric or out-of-range text. The enum cast accepts
-            // any integer, even one with no named GadgetDataEventFlag value.
+            // Empty, non-numeric or out-of-range text fires nothing. The enum cast accepts any
+            // integer, even one with no named GadgetDataEventFlag value.
+            int flag;
+            if (!int.TryParse(EventFlagBox.Text.Trim(), out flag))
+                return;
             Scoreboard.WebServices.Library.Publisher.GadgetDataEventFlag eventFlag =
-                (Scoreboard.WebServices.Library.Publisher.GadgetDataEventFlag)(int.Parse(EventFlagBox.Text.Trim()));
+                (Scoreboard.WebServices.Library.Publisher.GadgetDataEventFlag)flag;
             // Each click builds a new publisher, so nothing carries over between clicks.
             Scoreboard.WebServices.Library.Publisher.ScoreboardPublisher publisher =
                 new Scoreboard.WebServices.Library.Publisher.ScoreboardPublisher();

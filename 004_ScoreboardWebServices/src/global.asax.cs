@@ -103,10 +103,11 @@ namespace Scoreboard.WebServices
                     // restart.
                     g_dtBusinessStartTimeOfDay = Settings.GetBusinessStartTimeOfDay(DateTime.Now);
                 }
-                catch
+                catch (Exception x)
                 {
-                    // If the lookup fails, the current time is used rather than throwing to the
-                    // caller.
+                    // If the lookup fails, the error is logged and the current time is used rather
+                    // than throwing to the caller.
+                    AppLog.ErrorFormat("BusinessStartTimeOfDay. {0}", x);
                     g_dtBusinessStartTimeOfDay = DateTime.Now;
                 }
 
@@ -126,9 +127,11 @@ namespace Scoreboard.WebServices
                 {
                     g_dtBusinessStartWeekTimeOfDay = Settings.GetBusinessStartWeekTimeOfDay(DateTime.Now);
                 }
-                catch
+                catch (Exception x)
                 {
-                    // If the lookup fails, the current time is used, as with the daily start.
+                    // If the lookup fails, the error is logged and the current time is used, as
+                    // with the daily start.
+                    AppLog.ErrorFormat("BusinessStartWeekTimeOfDay. {0}", x);
                     g_dtBusinessStartWeekTimeOfDay = DateTime.Now;
                 }
 

@@ -103,16 +103,16 @@ namespace Scoreboard.WebServices.Library
 
                         using (var proxy = GetServiceProxy())
                         {
-                            proxy.Open();
-
                             try
                             {
+                                proxy.Open();
                                 proxy.WriteEndpointActivity(item);
+                                proxy.Close();
                             }
                             catch (Exception)
                             {
+                                proxy.Abort();
                             }
-                            proxy.Close();
                         }
                         count++;
 

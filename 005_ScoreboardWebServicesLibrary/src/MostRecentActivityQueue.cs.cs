@@ -33,11 +33,11 @@ namespace Scoreboard.WebServices.Library
 
          public EndpointActivity Dequeue()
          {
-            if (list.Count == 0 )
-                return null;
-
             lock (access)
             {
+                if (list.Count == 0 )
+                    return null;
+
                 EndpointActivity   result = list[0];
                 list.RemoveAt(0);                
                 return result;

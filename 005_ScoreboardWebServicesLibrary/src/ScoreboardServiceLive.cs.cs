@@ -237,7 +237,7 @@ namespace Scoreboard.WebServices.Library
         ///<summary>
         /// Retrieves a serialized xml silverlight policy file.
         /// </summary>
-        /// <returns>Stream object containing xml policy data.</returns>
+        /// <returns>Stream object containing xml policy data: access for this site's own origin only.</returns>
         public Stream GetSilverlightPolicy()
         {
             const string policy =
@@ -246,7 +246,7 @@ namespace Scoreboard.WebServices.Library
     <cross-domain-access>
         <policy>
             <allow-from http-request-headers=""*"">
-                <domain uri=""*""/>
+                <domain uri=""{0}""/>
             </allow-from>
             <grant-to>
                 <resource path=""/"" include-subpaths=""true""/>
@@ -254,7 +254,7 @@ namespace Scoreboard.WebServices.Library
         </policy>
     </cross-domain-access>
 </access-policy>";
-            return StringToStream(policy);
+            return StringToStream(string.Format(policy, RequestSite().GetLeftPart(UriPartial.Authority)));
         }
 
 
@@ -264,9 +264,17 @@ namespace Scoreboard.WebServices.Library
                    @"<?xml version=""1.0""?>
 <!DOCTYPE cross-domain-policy SYSTEM ""http://www.macromedia.com/xml/dtds/cross-domain-policy.dtd"">
 <cross-domain-policy>
-    <allow-access-from domain=""*"" />
+    <allow-access-from domain=""{0}"" />
 </cross-domain-policy>";
-            return StringToStream(policy);
+            return StringToStream(string.Format(policy, RequestSite().Host));
+        }
+
+        /// <summary>
+        /// The site as the policy request addressed it (its Host header).
+        /// </summary>
+        private Uri RequestSite()
+        {
+            return new Uri("http://" + WebOperationContext.Current.IncomingRequest.Headers[System.Net.HttpRequestHeader.Host]);
         }
 
 

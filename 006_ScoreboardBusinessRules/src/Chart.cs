@@ -49,9 +49,9 @@ namespace Scoreboard.BusinessRules
                 }
                 foreach (CheckItem item in checkItems)
                 {
-                    // The dictionary is keyed by interval end times, so this test only skips a
-                    // check whose open time equals a bucket end already holding guests.
-                    if (!dictionary.ContainsKey(((GuestItem)item).CheckOpenDate))
+                    // A check that opens after this interval is skipped; AggregateGuestCount would
+                    // count it as zero too.
+                    if (((GuestItem)item).CheckOpenDate < intervalEnd)
                     {
                         int guestCount = item.AggregateGuestCount(intervalStart, intervalEnd);
                         // Empty buckets are never added, so hours with no guests leave gaps rather
@@ -243,6 +243,7 @@ namespace Scoreboard.BusinessRules
             {
                 DateTime eventTime = intervalStart.AddMinutes((double)nInterval);
                 DateTime pointTime = eventTime;
+                bool clockedInAtStart = clockedIn;
                 if (eventTime > dtEndDay)
                 {
                     pointTime = dtEndDay;
@@ -275,17 +276,19 @@ namespace Scoreboard.BusinessRules
                                 }
                                 else
                                 {
-                                    // Clock-out adds the share already worked; out at 10:05 in a
-                                    // bucket from 10:00 adds 5/15 = 0.333.
-                                    point.Value += Math.Round((double)(punch.EventTime.Subtract(intervalStart).TotalHours * 60.0 / ((double)nInterval)), 3);
+                                    // Clock-out takes off the share left in the bucket; in at 10:05
+                                    // and out at 10:10 in a bucket ending 10:15 gives
+                                    // 10/15 - 5/15 = 0.333.
+                                    point.Value -= Math.Round((double)(eventTime.Subtract(punch.EventTime).TotalHours * 60.0 / ((double)nInterval)), 3);
                                 }
                                 dictionary[eventTime] = point;
                             }
                         }
                     }
                 }
-                // A bucket with no state change while clocked in counts as fully worked.
-                if (clockedIn && !punchHandled)
+                // A bucket that starts clocked in counts as fully worked, less the share after
+                // any clock-out in it.
+                if (clockedInAtStart)
                 {
                     DataPoint intervalPoint = dictionary[eventTime];
                     intervalPoint.Value += 1.0;

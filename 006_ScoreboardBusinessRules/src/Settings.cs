@@ -287,8 +287,9 @@ namespace Scoreboard.BusinessRules
 						if (!ss.Contains(LaborRuleType.Break))
 							ss.LaborRules.Add(new BreakRule());
 
-						// Unlike the other settings, DBNull is not checked here and becomes an
-						// empty string, which HhMmSsToSeconds and int.Parse must then handle.
+						// As with the other settings, a DBNull value is skipped.
+						if (r["value"] == DBNull.Value)
+							break;
 						item = r["value"].ToString();
 						if(settingType==SettingType.BreakListErrorColor)
 							ss.LaborItem(LaborRuleType.Break).ErrorColor = item;
@@ -318,6 +319,8 @@ namespace Scoreboard.BusinessRules
 						if (!ss.Contains(LaborRuleType.Daily))
 							ss.LaborRules.Add(new DailyRule());
 
+						if (r["value"] == DBNull.Value)
+							break;
 						item = r["value"].ToString();
 						if (settingType == SettingType.DailyHoursListErrorColor)
 							ss.LaborItem(LaborRuleType.Daily).ErrorColor = item;
@@ -348,6 +351,8 @@ namespace Scoreboard.BusinessRules
 						if (!ss.Contains(LaborRuleType.Weekly))
 							ss.LaborRules.Add(new WeeklyRule());
 
+						if (r["value"] == DBNull.Value)
+							break;
 						item = r["value"].ToString();
 						if (settingType == SettingType.WeeklyHoursListErrorColor)
 							ss.LaborItem(LaborRuleType.Weekly).ErrorColor = item;

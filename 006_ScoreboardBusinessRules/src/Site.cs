@@ -213,11 +213,11 @@ namespace Scoreboard.BusinessRules
         }
 
         /// <summary>
-        /// Returns the plain product of both inputs with no division by 100.
+        /// Labor hours from labor hours per 100 guests: 5.0 per 100 and 200 guests gives 10 hours.
         /// </summary>
         public static decimal CalculateLaborHoursFromLH100(decimal decTotalLH100, decimal decTotalGuestCount)
         {
-            return decTotalLH100 * decTotalGuestCount;
+            return decTotalLH100 * decTotalGuestCount / 100;
         }
 
         /// <summary>

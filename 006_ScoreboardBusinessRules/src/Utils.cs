@@ -43,9 +43,9 @@ namespace Scoreboard.BusinessRules
         /// <returns>string in hh:mm</returns>
         public static string SecondsToHhMm(int totalSeconds)
         {
+            // Minutes are rounded, so 3599 seconds gives "01:00".
+            totalSeconds = (int)Math.Round(totalSeconds / (double)Constants.SEC_PER_MIN, 0) * Constants.SEC_PER_MIN;
             var nHours = totalSeconds / Constants.SEC_PER_HR;
-            // Minutes are rounded, so 3599 seconds gives "00:60" rather than rolling into the
-            // hour.
             var nMinutes = (int)Math.Round((((double) totalSeconds % (double)Constants.SEC_PER_HR) / (double)Constants.SEC_PER_MIN), 0);
 
             return string.Format("{0}:{1}", nHours.ToString("D2"), nMinutes.ToString("D2"));

@@ -154,9 +154,9 @@ namespace Scoreboard.Database
 			// falls back to its own default.
 			if (dtCalendarDateTime > DateTime.MinValue)
 			{
-				// The date is sent as a string in the current culture's format, so the server has
-				// to parse it.
-				SprocParams.Add(new ListColumn("@dtCalendar", dtCalendarDateTime.ToString()));
+				// The date is sent as an ISO 8601 string, which the server parses the same way
+				// whatever the culture.
+				SprocParams.Add(new ListColumn("@dtCalendar", dtCalendarDateTime.ToString("s")));
 			}
 
 			return DataTableFromSproc(SprocName, SprocParams);

@@ -115,8 +115,8 @@ namespace Scoreboard.Database
 
 			if (dtStartDate.Length >= 1)
 			{
-				// The date is sent as a short date string, which drops the time of day.
-				cmd.Parameters.Add(new SqlParameter("@dtStartBusinessWeek", dtStartDate[0].ToShortDateString()));
+				// The date is sent without the time of day.
+				cmd.Parameters.Add(new SqlParameter("@dtStartBusinessWeek", dtStartDate[0].Date));
 			}
 			
 			SqlDataAdapter da = new SqlDataAdapter(cmd);
@@ -152,11 +152,14 @@ namespace Scoreboard.Database
 						dictDailyGuestTotal[forecast.BusinessDate] = dictDailyGuestTotal[forecast.BusinessDate] + Convert.ToDecimal(row["ProjectedDailyGuestCount"]);						
 					}
 
-					//Accumulate guest checks for every forecast day
+					//Accumulate labor hours for every forecast day, summed over its daypart rows
 					if (!dictDailyGuestCheckCount.ContainsKey(forecast.BusinessDate))
 					{
-						// Only the first row's labor hours for each date are kept here, not a sum.
 						dictDailyGuestCheckCount.Add(forecast.BusinessDate, Convert.ToDecimal(row["ProjectedDailyLaborHours"]));
+					}
+					else
+					{
+						dictDailyGuestCheckCount[forecast.BusinessDate] = dictDailyGuestCheckCount[forecast.BusinessDate] + Convert.ToDecimal(row["ProjectedDailyLaborHours"]);
 					}
 
 					forecasts.Add(forecast);

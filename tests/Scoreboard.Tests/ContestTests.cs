@@ -16,7 +16,7 @@ namespace Scoreboard.Tests
         public void ContestPageAddsLoadsUpdatesAndDeletesAContest()
         {
             Db.Reset();
-            Db.Exec("INSERT INTO pos_items (itemnumber, itemname) VALUES (101, 'Cheesecake'), (102, 'Margarita')");
+            Db.Exec("INSERT INTO pos_items (itemnumber, itemname) VALUES (101, 'Cheesecake & Cream'), (102, 'Margarita')");
 
             string page = Site.PostBack(Page, Site.Get(Page), Prefix + "btnAddContest", "Add");
             page = Site.PostBack(Page, page, Prefix + "txtContestName", "Dessert Push", Prefix + "chkContestActive", "on",
@@ -27,7 +27,7 @@ namespace Scoreboard.Tests
             int id = Convert.ToInt32(Db.Exec("SELECT contestid FROM contests WHERE name = 'Dessert Push'"));
 
             page = Site.PostBack(Page, Site.Get(Page), Prefix + "lbAllContests", id.ToString(), Prefix + "btnGetContest", "Load");
-            Assert.Contains("101 - Cheesecake", page);
+            Assert.Contains("101 - Cheesecake &amp; Cream<input", page);
             Assert.Equal("5", PointValue(page, 102));
 
             page = Site.PostBack(Page, page, Prefix + "curContestItemPointValue101", "7", Prefix + "btnSaveContest", "Save");

@@ -72,6 +72,9 @@ namespace Scoreboard.Tests
             page = Site.Get(Page + "&weekending=" + Weeks(page)[0]);
             Assert.Contains("disabled", Box(page, "72"));
             Assert.Matches("<input[^>]*btnSaveForecast\"[^>]*disabled", page);
+
+            // a week outside the list shows this week
+            Assert.Contains("selected=\"selected\" value=\"" + Weeks(page)[1] + "\"", Site.Get(Page + "&weekending=1/1/2020"));
         }
 
         [Fact]
@@ -79,18 +82,42 @@ namespace Scoreboard.Tests
         {
             Db.Reset();
             Db.Exec("INSERT INTO daily_projections VALUES ((spGetBusinessStartOfWeek())::date + 2, 0, 1500.00, 200, 60)");
+            // two day parts of one day: 36 labor hours over 120 guests
+            Db.Exec("INSERT INTO daily_projections VALUES ((spGetBusinessStartOfWeek())::date + 4, 1, 500, 60, 12), ((spGetBusinessStartOfWeek())::date + 4, 2, 700, 60, 24)");
             DateTime day = ((DateTime)Db.Exec("SELECT spGetBusinessStartOfWeek()")).Date.AddDays(2);
 
             XNamespace d = Site.DataNs;
             XElement[] days = Site.Live("Forecasting_GetProjections").Elements(d + "DailyForecast").ToArray();
 
-            Assert.Equal(7, days.Length);
+            Assert.Equal(8, days.Length);
+            Assert.Equal(new[] { 0.3m, 0.3m }, new[] { (decimal)days[4].Element(d + "TotalLabor100"), (decimal)days[5].Element(d + "TotalLabor100") });
             XElement saved = days[2];
             Assert.Equal(day, DateTime.Parse((string)saved.Element(d + "BusinessDate"), CultureInfo.InvariantCulture));
             Assert.Equal(1500m, (decimal)saved.Element(d + "TotalSales"));
             Assert.Equal(200m, (decimal)saved.Element(d + "TotalGuestCount"));
             Assert.Equal(0.3m, (decimal)saved.Element(d + "TotalLabor100"));
             Assert.Equal(0m, (decimal)days[0].Element(d + "TotalSales"));
+        }
+
+        /// <summary>The rules called in this process under a day-first culture: 5 January is not 1 May.</summary>
+        [Fact]
+        public void DatedReadsGiveTheAskedDayUnderADayFirstCulture()
+        {
+            Db.Reset();
+            Db.SetSetting("BusinessStartTime", "00:00");
+            DateTime day = new DateTime(2026, 1, 5, 12, 0, 0);
+            Db.Exec("INSERT INTO checks (checknumber, guestcount, checkopendate) VALUES (1, 4, @p0)", day);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+                Assert.Contains(Scoreboard.BusinessRules.Site.GetAuditGrid(day), c => c.Key == "Checks" && c.Value == "1");
+                Assert.All(Scoreboard.BusinessRules.Forecast.GetDailySummaryByWeek(day), f => Assert.InRange(f.BusinessDate, day.AddDays(-7), day.AddDays(7)));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

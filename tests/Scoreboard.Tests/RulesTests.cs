@@ -68,6 +68,13 @@ namespace Scoreboard.Tests
         }
 
         [Fact]
+        public void LaborPer100ConvertsBackToLaborHours()
+        {
+            Assert.Equal(5.0m, Scoreboard.BusinessRules.Site.CalculateLaborPer100(36000, 200));
+            Assert.Equal(10m, Scoreboard.BusinessRules.Site.CalculateLaborHoursFromLH100(5.0m, 200));
+        }
+
+        [Fact]
         public void StartOfBusinessIsTheDayBeforeUntilTheStartTime()
         {
             DateTime start = new DateTime(1, 1, 1, 5, 30, 0);

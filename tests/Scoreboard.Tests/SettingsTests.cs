@@ -96,6 +96,7 @@ namespace Scoreboard.Tests
             Db.Reset();
             Db.SetSetting("BreakListErrorTime", "05:30");
             Db.SetSetting("DailyHoursListFilter", "60");
+            Db.SetSetting("BreakListFilter", null);
             Db.Exec("DELETE FROM settings WHERE name LIKE 'WeeklyHoursList%'");
 
             XElement settings = Site.Live("System_GetSystemSettings");
@@ -105,6 +106,7 @@ namespace Scoreboard.Tests
             Assert.EndsWith(":BreakRule", (string)rules[0].Attribute(I + "type"));
             Assert.Equal(5 * 3600 + 30 * 60, (int)rules[0].Element(D + "ErrorElapsedTimeSeconds"));
             Assert.Equal("#FF0000", (string)rules[0].Element(D + "ErrorColor"));
+            Assert.Equal(0, (int)rules[0].Element(D + "FilterTimeSeconds"));
             Assert.Equal(3600, (int)rules[1].Element(D + "FilterTimeSeconds"));
         }
 

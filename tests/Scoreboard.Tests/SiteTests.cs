@@ -31,11 +31,14 @@ namespace Scoreboard.Tests
         }
 
         [Fact]
-        public void PolicyFilesAreServed()
+        public void PolicyFilesAreServedForTheSiteOwnOriginOnly()
         {
+            Uri site = new Uri(Site.Url);
             Assert.Contains("<access-policy>", Site.Get("/ScoreboardServiceLive.svc/clientaccesspolicy.xml"));
-            Assert.Contains("<access-policy>", Site.Get("/clientaccesspolicy.xml"));
-            Assert.Contains("cross-domain-policy", Site.Get("/crossdomain.xml"));
+            string policy = Site.Get("/clientaccesspolicy.xml");
+            Assert.Contains("<domain uri=\"" + site.GetLeftPart(UriPartial.Authority) + "\"/>", policy);
+            Assert.DoesNotContain("uri=\"*\"", policy);
+            Assert.Contains("<allow-access-from domain=\"" + site.Host + "\" />", Site.Get("/crossdomain.xml"));
         }
     }
 }

@@ -8,8 +8,8 @@ using Scoreboard.Silverlight.Client.ScoreboardService;
 namespace Scoreboard.Silverlight.Client.Controls
 {
   /// <summary>
-  /// Two contests are equal when both server name and points match, so one server with different
-  /// point totals counts as two distinct entries.
+  /// Two contests are equal when contest name, server name and points all match, so one server
+  /// with different point totals counts as two distinct entries.
   /// </summary>
   internal class ContestItemComparer : IEqualityComparer<EmployeeContest>
   {
@@ -21,7 +21,7 @@ namespace Scoreboard.Silverlight.Client.Controls
       if (object.ReferenceEquals(e1, null) || object.ReferenceEquals(e2, null))
         return false;
 
-      return e1.ServerName == e2.ServerName && e1.Points == e2.Points;
+      return e1.Name == e2.Name && e1.ServerName == e2.ServerName && e1.Points == e2.Points;
     }
 
     public int GetHashCode(EmployeeContest ec)

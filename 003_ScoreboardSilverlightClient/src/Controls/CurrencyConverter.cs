@@ -31,12 +31,12 @@ namespace Scoreboard.Silverlight.Client.Controls
 				if (stringValue.Length > 0 && stringValue[0] == '$')
 				{
 					stringValue = stringValue.Substring(1);
-					stringValue = stringValue.Replace(",", "").Replace(".", "");
-					var money = new Regex("^\\d*[0-9](|.\\d*[0-9])?$");
-					// Any remaining text that is not all digits, including empty text, becomes
-					// zero.
+					stringValue = stringValue.Replace(",", "");
+					var money = new Regex("^\\d*[0-9](|\\.\\d*)?$");
+					// Any remaining text that is not digits with an optional decimal part, including
+					// empty text, becomes zero; "12.34" gives 12.34.
 					if (!money.IsMatch(stringValue)) stringValue = "0";
-					return int.Parse(stringValue);
+					return double.Parse(stringValue, culture);
 				}
 			}
 

@@ -93,9 +93,11 @@ namespace Scoreboard.Silverlight.Client.Controls
             if (HtmlPage.Document.QueryString.ContainsKey("refresh"))
             {
                 var secs = milliseconds / 1000;
-                // If refresh is not a whole number, TryParse sets secs to 0, giving a zero
-                // interval rather than the default.
-                int.TryParse(HtmlPage.Document.QueryString["refresh"], out secs);
+                // If refresh is not a whole number, the default interval is kept.
+                if (!int.TryParse(HtmlPage.Document.QueryString["refresh"], out secs))
+                {
+                    secs = milliseconds / 1000;
+                }
 
                 // Convert to milliseconds
                 milliseconds = secs * 1000;

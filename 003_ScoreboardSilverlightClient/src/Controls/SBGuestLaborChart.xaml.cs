@@ -45,6 +45,9 @@ namespace Scoreboard.Silverlight.Client.Controls
         public override void ControlStart()
         {
             GetDataAndBind(true);
+            // Started here as well, so a failed first settings or data call does not stop the
+            // timed refreshes.
+            SetUpTimerAndStart(RefreshRate);
         }
 
         private void OnControlError(Exception exp, string message)
@@ -147,8 +150,8 @@ namespace Scoreboard.Silverlight.Client.Controls
                     , maxLaborCount);
                 if (firstTime)
                 {
-                    // The timer starts only after the first data call succeeds. If that call
-                    // fails, the error is logged and no refresh ever runs.
+                    // The timer, already started by ControlStart, starts again after the first
+                    // data call succeeds, so the first refresh comes a full interval later.
                     SetUpTimerAndStart(RefreshRate);
                 }
             }
@@ -180,9 +183,10 @@ namespace Scoreboard.Silverlight.Client.Controls
             }
             GuestLaborChart.SeriesMappings.Clear();
 
-            // The step uses integer division: a maximum of 95 guests gives ticks every 9.
-            this.GuestLaborChart.DefaultView.ChartArea.AxisY.AddRange(0, maxGuests, maxGuests/10);
-            this.GuestLaborChart.DefaultView.ChartArea.AdditionalYAxes[0].AddRange(0, maxLabor, maxLabor/10);
+            // The step uses integer division: a maximum of 95 guests gives ticks every 9; below ten
+            // the step stays at 1.
+            this.GuestLaborChart.DefaultView.ChartArea.AxisY.AddRange(0, maxGuests, Math.Max(1, maxGuests/10));
+            this.GuestLaborChart.DefaultView.ChartArea.AdditionalYAxes[0].AddRange(0, maxLabor, Math.Max(1, maxLabor/10));
             var i = 0;
             // The counter moves past empty series too, so CollectionIndex and the chartDataTypes
             // entry stay aligned with each series' position in chartInfo.

@@ -87,7 +87,10 @@ namespace Scoreboard.Silverlight.Client.Controls
             if (HtmlPage.Document.QueryString.ContainsKey("refresh"))
             {
                 var secs = milliseconds / 1000;
-                int.TryParse(HtmlPage.Document.QueryString["refresh"], out secs);
+                if (!int.TryParse(HtmlPage.Document.QueryString["refresh"], out secs))
+                {
+                    secs = milliseconds / 1000;
+                }
 
                 // Convert to milliseconds
                 milliseconds = secs * 1000;

@@ -20,7 +20,10 @@ namespace Scoreboard.Silverlight.Client.Controls
       {
         DateTime displayDate = requestedDate;
 
-        DateTime.TryParse(HtmlPage.Document.QueryString["displayDate"], out displayDate);
+        if (!DateTime.TryParse(HtmlPage.Document.QueryString["displayDate"], out displayDate))
+        {
+          displayDate = requestedDate;
+        }
 
         // A replay date later than the requested time or than now is ignored and the live time is
         // returned; an unparsable displayDate leaves it equal to requestedDate, which passes the

@@ -30,7 +30,7 @@ namespace Scoreboard.WebServices.Library.Configuration
             {
                 try
                 {
-                    using (FileStream stream = new FileStream(fileName, FileMode.Open))
+                    using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     using (XmlReader reader = XmlReader.Create(stream, new XmlReaderSettings() { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(TestSettings));

@@ -165,13 +165,16 @@ namespace Scoreboard.Silverlight.Utility.Logging
                     reader = new StreamReader(stream);
                 }
                 else
+                {
+                    storage.Dispose();
                     throw new Exception("File is missing:  " + string.Format("{0}.log", name));
+                }
             }
             else
             {
                 storage = IsolatedStorageFile.GetUserStoreForApplication();
                 // Write mode shares Read so a read-only viewer can open the file at the same time.
-                stream = new IsolatedStorageFileStream(string.Format("{0}.log", name), System.IO.FileMode.Append, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read, storage);
+                stream = new IsolatedStorageFileStream(string.Format("{0}.log", name), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read, storage);
                 writer = new StreamWriter(stream);
                 reader = new StreamReader(stream);
                 // Start at the end so new entries append.
@@ -276,7 +279,7 @@ namespace Scoreboard.Silverlight.Utility.Logging
                 {
                     // Flushed after every line so a reader opened on the file sees the entry at
                     // once.
-                    writer.WriteLine(string.Format("{0}, {1}", DateTime.Now.ToString("R"), entry));
+                    writer.WriteLine(string.Format("{0}, {1}", DateTime.UtcNow.ToString("R"), entry));
                     writer.Flush();
                 }
                 else

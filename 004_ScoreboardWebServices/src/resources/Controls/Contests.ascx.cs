@@ -245,7 +245,7 @@ namespace Scoreboard.WebServices.resources.Controls
                 {
                     i++;
                     TableCell[] cells = new TableCell[] { new TableCell(), new TableCell(), new TableCell() };
-                    cells[0].Text = string.Format("{0} - {1}<input type='hidden' name='curContestItemNumber{0}' value='1'/>", ci.ItemNumber, ci.ItemName);
+                    cells[0].Text = string.Format("{0} - {1}<input type='hidden' name='curContestItemNumber{0}' value='1'/>", ci.ItemNumber, HttpUtility.HtmlEncode(ci.ItemName));
                     TextBox txtPoints = new TextBox();
                     txtPoints.ID = string.Format("curContestItemPointValue{0}", ci.ItemNumber);
                     txtPoints.Text = ci.PointValue.ToString();

@@ -40,6 +40,9 @@ namespace Scoreboard.WebServices.resources.Controls
             // SelectedValue. Each request rebinds the list.
             ddlWeekSelect.DataSource = LoadWeekList().ToArray();
             ddlWeekSelect.DataBind();
+            // A week that is not in the list is treated as no week chosen too.
+            if (ddlWeekSelect.Items.FindByValue(m_ThisWeekStartDate.ToShortDateString()) == null)
+                m_ThisWeekStartDate = m_BusinessStartOfWeek;
             // Passes the page path and the current week to the client script, so a week change can
             // first check for unsaved edits and then reload with the new week.
             ddlWeekSelect.Attributes.Add("onchange", string.Format("return checkPageIsDirty('{0}', '{1}', this)", Request.ServerVariables["SCRIPT_NAME"], m_ThisWeekStartDate.ToShortDateString()));

@@ -447,7 +447,7 @@ namespace Scoreboard.WebServices.resources.Controls
 
         /// <summary>
         /// Puts a space before an ASCII character between 58 and 95 that does not follow another
-        /// such character, e.g. "StartTime" gives "Start Time" and "ABC" gives "A BC".
+        /// such character, e.g. "StartTime" gives "Start Time" and "SiteID" gives "Site ID".
         /// </summary>
         public string FixSettingLabel(string label)
         {
@@ -466,7 +466,7 @@ namespace Scoreboard.WebServices.resources.Controls
                     prependSpace = true;
                 }
                 else{
-                  prependSpace=false;
+                  prependSpace = c>57&&c<96;
                 }
                 output += (char)c;
             }
