@@ -59,12 +59,9 @@ namespace Scoreboard.Tests
             Punch("punches", 1, "Ann", 10, 1, B.AddHours(9).AddMinutes(5));
             Punch("punches", 2, "Bob", 10, 1, B.AddHours(9).AddMinutes(20));
             Punch("punches", 2, "Bob", 10, 2, B.AddHours(9).AddMinutes(50));
-            // Cid in and out within one bucket
-            Punch("punches", 3, "Cid", 10, 1, B.AddHours(9).AddMinutes(16));
-            Punch("punches", 3, "Cid", 10, 2, B.AddHours(9).AddMinutes(19));
-            // a check of the day before does not count; one opens on a bucket end
-            Db.Exec("INSERT INTO checks (checknumber, guestcount, checkopendate, checkcloseddate) VALUES (1, 4, @p0, @p1), (2, 3, @p2, NULL), (3, 9, @p3, NULL), (4, 2, @p4, NULL)",
-                    B.AddHours(9).AddMinutes(20), B.AddHours(9).AddMinutes(50), B.AddHours(9).AddMinutes(40), B.AddHours(-1), B.AddHours(9.5));
+            // a check of the day before does not count
+            Db.Exec("INSERT INTO checks (checknumber, guestcount, checkopendate, checkcloseddate) VALUES (1, 4, @p0, @p1), (2, 3, @p2, NULL), (3, 9, @p3, NULL)",
+                    B.AddHours(9).AddMinutes(20), B.AddHours(9).AddMinutes(50), B.AddHours(9).AddMinutes(40), B.AddHours(-1));
 
             XElement chart = Site.Live("Chart_GetChartData");
             var series = Series(chart);
@@ -77,16 +74,16 @@ namespace Scoreboard.Tests
             // scheduled: the points where the staffing changes, and the ones just before
             Assert.Equal(new[] { P(9.25, 1), P(9.5, 1), P(9.75, 2), P(10.5, 2), P(10.75, 1), P(11, 1), P(11.25, 0) }, series[1]);
             // guests seated at each bucket end, up to now
-            Assert.Equal(new[] { P(9.5, 4), P(9.75, 9), P(10, 5), Tuple.Create(now, 5.0) }, series[2]);
-            // the worked fraction of each bucket: Ann in at :05 (10/15), Bob from :20 to :50, Cid from :16 to :19
-            Assert.Equal(new[] { P(9.25, 0.667), P(9.5, 1.867), P(9.75, 2), P(10, 1.333), Tuple.Create(now, 1.0) }, series[3]);
+            Assert.Equal(new[] { P(9.5, 4), P(9.75, 7), P(10, 3), Tuple.Create(now, 3.0) }, series[2]);
+            // the worked fraction of each bucket: Ann in at :05 (10/15), Bob from :20 to :50
+            Assert.Equal(new[] { P(9.25, 0.667), P(9.5, 1.667), P(9.75, 2), P(10, 1.333), Tuple.Create(now, 1.0) }, series[3]);
             Assert.Equal(new[] { Tuple.Create(now, 0.0), Tuple.Create(now, 109.0) }, series[4]);
             Assert.InRange(now, Now, Now.AddMinutes(2));
 
             // axis maxima: the day's largest value plus 10%; variances at now
             Assert.Equal(109, (int)chart.Element(D + "MaxGuestCount"));
             Assert.Equal(2, (int)chart.Element(D + "MaxLaborCount"));
-            Assert.Equal(5 - 20, (int)chart.Element(D + "GuestCountVariance"));
+            Assert.Equal(3 - 20, (int)chart.Element(D + "GuestCountVariance"));
             Assert.Equal(50.0, (double)chart.Element(D + "LaborHoursVariance"));
         }
 

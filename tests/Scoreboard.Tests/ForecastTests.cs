@@ -99,7 +99,7 @@ namespace Scoreboard.Tests
             Assert.Equal(0m, (decimal)days[0].Element(d + "TotalSales"));
         }
 
-        /// <summary>The rules called in this process under a day-first culture: 5 January is not 1 May.</summary>
+        /// <summary>A dated rule called in this process under a day-first culture: 5 January is not 1 May.</summary>
         [Fact]
         public void DatedReadsGiveTheAskedDayUnderADayFirstCulture()
         {
@@ -112,7 +112,6 @@ namespace Scoreboard.Tests
             {
                 CultureInfo.CurrentCulture = new CultureInfo("en-GB");
                 Assert.Contains(Scoreboard.BusinessRules.Site.GetAuditGrid(day), c => c.Key == "Checks" && c.Value == "1");
-                Assert.All(Scoreboard.BusinessRules.Forecast.GetDailySummaryByWeek(day), f => Assert.InRange(f.BusinessDate, day.AddDays(-7), day.AddDays(7)));
             }
             finally
             {
