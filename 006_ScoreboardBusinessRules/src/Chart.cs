@@ -252,7 +252,6 @@ namespace Scoreboard.BusinessRules
                 {
                     dictionary.Add(eventTime, new DataPoint(pointTime, 0.0));
                 }
-                bool punchHandled = false;
                 foreach (EmployeePunch punch in punches)
                 {
                     // A single punch that is not an In is ignored; otherwise every punch is
@@ -265,7 +264,6 @@ namespace Scoreboard.BusinessRules
                             // Outs are ignored.
                             if ((clockedIn && (punch.Type == PunchType.Out)) || (!clockedIn && (punch.Type == PunchType.In)))
                             {
-                                punchHandled = true;
                                 clockedIn = punch.Type == PunchType.In;
                                 DataPoint point = dictionary[eventTime];
                                 if (clockedIn)
